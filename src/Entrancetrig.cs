@@ -1,0 +1,11 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Entrancetrig : MonoBehaviour
+{
+	public void OnTriggerExit(Collider Entrancetrig)
+	{
+		PauseMenuScript.exit1 = 3;
+	}
+}

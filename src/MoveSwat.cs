@@ -1,0 +1,25 @@
+/*
+ * When Tables.moveSwat is 1, moves this object to a fixed point and clears the flag. Rotate adds
+ * to the current rotation, so each request turns it further.
+ */
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class MoveSwat : MonoBehaviour
+{
+    public virtual void Update()
+    {
+        if (Tables.moveSwat == 1)
+        {
+            ((Component)this).transform.position = new Vector3(883.8043f, 132.3633f, 1089.2f);
+            ((Component)this).transform.Rotate(359.7632f, 270f, 358.5035f);
+            Tables.moveSwat = 0;
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

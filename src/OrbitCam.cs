@@ -1,0 +1,74 @@
+/*
+ * Keeps this object 90 units above its target, directly over it on x and z, and turns it to face
+ * the target in LateUpdate, after other Update calls have moved things. With smooth on, the
+ * rotation eases towards the target; otherwise LookAt snaps it. Nothing happens while target is
+ * unassigned or destroyed.
+ */
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class OrbitCam : MonoBehaviour
+{
+    public Transform target;
+
+    public float damping;
+
+    public bool smooth;
+
+    /// <summary>
+    /// These defaults apply until values serialized in the inspector replace them.
+    /// </summary>
+    public OrbitCam()
+    {
+        damping = 6f;
+        smooth = true;
+    }
+
+    public virtual void LateUpdate()
+    {
+        if ((bool)target)
+        {
+            if (smooth)
+            {
+                // The Slerp factor is deltaTime times damping. At 60 frames per second and damping
+                // 6, the camera covers a tenth of the remaining turn each frame. The direction is
+                // taken from the position before this frame's move.
+                Quaternion targetRotation = Quaternion.LookRotation(target.position - ((Component)this).transform.position);
+                ((Component)this).transform.rotation = Quaternion.Slerp(((Component)this).transform.rotation, targetRotation, Time.deltaTime * damping);
+            }
+            else
+            {
+                ((Component)this).transform.LookAt(target);
+            }
+
+            float height = target.position.y + 90f;
+            Vector3 heightPosition = ((Component)this).transform.position;
+            heightPosition.y = height;
+            ((Component)this).transform.position = heightPosition;
+            float targetX = target.position.x;
+            Vector3 xPosition = ((Component)this).transform.position;
+            xPosition.x = targetX;
+            ((Component)this).transform.position = xPosition;
+            float targetZ = target.position.z;
+            Vector3 zPosition = ((Component)this).transform.position;
+            zPosition.z = targetZ;
+            ((Component)this).transform.position = zPosition;
+        }
+    }
+
+    public virtual void Start()
+    {
+        // Freezing rotation stops physics from turning the camera against the rotation set in
+        // LateUpdate.
+        if ((bool)((Component)this).rigidbody)
+        {
+            ((Component)this).rigidbody.freezeRotation = true;
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

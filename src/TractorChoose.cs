@@ -1,0 +1,94 @@
+using UnityEngine;
+[System.Serializable]
+public class TractorChoose : MonoBehaviour
+{
+
+    public Vector3 position;
+    public float drag;
+   
+
+    // Use this for initialization
+    void Start()
+    {
+        GetComponent<Car>().enabled = false;
+        rigidbody.drag = 1.0f;
+    }
+    // Update is called once per frame
+    void Update()
+    {
+        if (PauseMenuScript.linda == 1)
+        {
+            GetComponent<Car>().enabled = false;
+            rigidbody.drag = 1.0f;
+        }
+        if (PauseMenuScript.linda == 2)
+        {
+            GetComponent<Car>().enabled = false;
+            rigidbody.drag = 1.0f;
+        }
+        if (PauseMenuScript.linda == 3)
+        {
+            GetComponent<Car>().enabled = false;
+            rigidbody.drag = 1.0f;
+
+        }
+        if (PauseMenuScript.linda == 4)
+        {
+            GetComponent<Car>().enabled = false;
+            rigidbody.drag = 1.0f;
+        }
+        if (PauseMenuScript.linda == 5)
+        {
+            GetComponent<Car>().enabled = false;
+            rigidbody.drag = 1.0f;
+
+        }
+        if (PauseMenuScript.linda == 6)
+        {
+            GetComponent<Car>().enabled = false;
+            rigidbody.drag = 1.0f;
+        }
+
+        if (PauseMenuScript.linda == 7)
+        {
+            GetComponent<Car>().enabled = false;
+            rigidbody.drag = 1.0f;
+        }
+        if (PauseMenuScript.linda == 8)
+        {
+            GetComponent<Car>().enabled = true;
+            rigidbody.drag = 0.0f;
+
+        }
+        if (PauseMenuScript.linda == 9)
+        {
+            GetComponent<Car>().enabled = false;
+            rigidbody.drag = 1.0f;
+        }
+        if (PauseMenuScript.linda == 10)
+        {
+            GetComponent<Car>().enabled = false;
+            rigidbody.drag = 1.0f;
+        }
+        if (PauseMenuScript.linda == 11)
+        {
+            GetComponent<Car>().enabled = false;
+            rigidbody.drag = 1.0f;
+
+        }
+        if (PauseMenuScript.linda == 12)
+        {
+            GetComponent<Car>().enabled = false;
+            rigidbody.drag = 1.0f;
+        }
+       
+        if (PauseMenuScript.reset == 1 && PauseMenuScript.bryce == 8)
+        {
+            transform.position = new Vector3(980.3837f, 92.29961f, 935.1371f);
+           
+            PauseMenuScript.reset = 0;
+        }
+        
+        }
+
+}
