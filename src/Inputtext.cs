@@ -1,7 +1,7 @@
 /*
  * While PauseMenuScript.flash is 1, collects typed characters into this object's GUIText and
  * compares that text every frame with Rampwords.words1. On a match it clears seeit, showit and
- * flash, and sets HarmState.harm to 3. It then shows a yellow message and starts a coroutine.
+ * flash, and sets har.harm to 3. It then shows a yellow message and starts a coroutine.
  * After three seconds the coroutine clears the text, sets flashword to 1 and adds 500 points.
  */
 using System;
@@ -39,7 +39,7 @@ public class Inputtext : MonoBehaviour {
             Entrancemess.seeit = 0;
             PauseMenuScript.showit = 0;
             PauseMenuScript.flash = 0;
-            HarmState.harm = 3;
+            har.harm = 3;
             ((Component)this).guiText.material.color = Color.yellow;
             // Screens wider than 1024 pixels get 56-point text and narrower ones get 24-point
             // text.

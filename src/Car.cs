@@ -7,7 +7,7 @@
 using UnityEngine; 
 
 //! Script attached to each car to allowing each vehicle to take appropriate input from the keyboard, move and perform other functions.
-public class PlayerCar_Script : MonoBehaviour {
+public class Car : MonoBehaviour {
 	
 	//Camera to be turned off and on /////////////
 	public Camera camera1;
