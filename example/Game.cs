@@ -62,8 +62,10 @@ public static class Game
         "Wallbuilder: Renderer Makewall(sphere=Wall)", "WarningPicture: Renderer WarningChoose",
         "Cheer: AudioSource eastern(amb=Cheer)",
         // Ramp words, scramble and dictionary.
-        "Rampwords: GUIText Rampwords", "Dictionary: GUIText Dictionary", "WordPicture: Renderer Words",
+        "Rampwords: GUIText Rampwords Dictionary", "WordPicture: Renderer Words",
         "Leavetrig1: Trigger Leavetrig1", "Leavetrig2: Trigger Leavetrig2", "Ahh: AudioSource ahh(mab=Ahh)",
+        "Ramp1: Trigger TextMesh Ramptrig(slot=1)", "Ramp2: Trigger TextMesh Ramptrig(slot=2)",
+        "Ramp3: Trigger TextMesh Ramptrig(slot=3)", "Ramp4: Trigger TextMesh Ramptrig(slot=4)",
         // Text Driver.
         "Entrancemess: GUIText Entrancemess", "Inputtext: GUIText Inputtext",
         "WordFlashDisplay: GUIText WordFlashDisplay", "HarSound: AudioSource har(mab=HarSound)",
@@ -73,7 +75,7 @@ public static class Game
         "smallcat: Collider Smallcat", "cow: Collider TreasureCow", "darkdog: Collider Darkdog",
         "dragon: Collider Ldragon", "pigy: Animation Collider pigy", "eagle: Collider Eagle",
         "locust: Collider Locust", "ostrich: Collider Lostrich", "turtle: Animation Collider Turtle turtlefind",
-        "surf: Collider surf", "head: Collider Head", "raptor: Animation Collider Raptor", "owl: Collider Owl",
+        "surf: Collider surf", "head: Collider Head", "penguin: Collider Penguin", "raptor: Animation Collider Raptor", "owl: Collider Owl",
         "ant: Animation ant", "beast1: Animation beast", "pigr: Animation pigr", "turtle1: Animation Turtle1",
         "turtle3: Animation Turtle3", "bill: Animation AudioSource bill(mag=bill)", "billhit: Trigger billhit",
         "dwarf: Animation dwarf", "dwarfhit: Trigger dwarfhit",

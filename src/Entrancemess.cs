@@ -230,7 +230,7 @@ public class Entrancemess : MonoBehaviour
 		words[205] = "animals";
 		words[206] = "life";
 		words[207] = "enough";
-		words[208] = "took  ";
+		words[208] = "took";
 		words[209] = "four";
 		words[210] = "head";
 		words[211] = "above";
@@ -524,7 +524,7 @@ public class Entrancemess : MonoBehaviour
 		words[499] = "listen";
 		words[500] = "ask";
 		words[501] = "single";
-		words[502] = "clear ";
+		words[502] = "clear";
 		words[503] = "energy";
 		words[504] = "weak";
 		words[505] = "explain";
