@@ -162,7 +162,11 @@ public static class Game
             if (type == typeof(GameObject) && target) field.SetValue(script, target);
             else if (typeof(Component).IsAssignableFrom(type) && target) field.SetValue(script, target.GetComponent(type));
             else if (type == typeof(Texture) || type == typeof(AudioClip) || type == typeof(GUISkin))
-                field.SetValue(script, Activator.CreateInstance(type) is UnityEngine.Object placeholder && (placeholder.name = value) != null ? placeholder : null);
+            {
+                var placeholder = (UnityEngine.Object)Activator.CreateInstance(type);
+                placeholder.name = value;
+                field.SetValue(script, placeholder);
+            }
             else if (type == typeof(float[]) && v != null)
                 field.SetValue(script, v.Split('|').Select(f => float.Parse(f, CultureInfo.InvariantCulture)).ToArray());
             else if (type.IsPrimitive && v != null) field.SetValue(script, Convert.ChangeType(v, type, CultureInfo.InvariantCulture));
@@ -186,7 +190,7 @@ public static class Game
         string rest = words.Length > 1 ? words[1] : "";
         string arg(int i) => rest.Split(' ')[i];
         GameObject obj(string name) => named.GetValueOrDefault(name) is GameObject o && o ? o : GameObject.Find(name);
-        if ("enter exit hit mouseup inspect".Contains(words[0]) && rest.Split(' ').FirstOrDefault(n => !obj(n)) is string missing)
+        if (new[] { "enter", "exit", "hit", "mouseup", "inspect" }.Contains(words[0]) && rest.Split(' ').FirstOrDefault(n => !obj(n)) is string missing)
             return "no object: " + missing + "\n";
         switch (words[0])
         {

@@ -15,6 +15,7 @@ namespace UnityEngine
     {
         public Color color = Color.white;
         public Texture mainTexture;
+        internal Material Copy() => (Material)MemberwiseClone();
 
         public void SetTexture(string propertyName, Texture texture)
         {
@@ -67,7 +68,6 @@ namespace UnityEngine
 
     public struct ContactPoint
     {
-        public Vector3 point;
         public Vector3 normal;
     }
 
@@ -78,10 +78,7 @@ namespace UnityEngine
         public ContactPoint[] contacts;
     }
 
-    public struct RaycastHit
-    {
-        public Vector3 point;
-    }
+    public struct RaycastHit { }
 
     public static class Physics
     {
@@ -95,7 +92,6 @@ namespace UnityEngine
 
     public class AudioSource : Behaviour
     {
-        public AudioClip clip;
         public float volume { get; set; } = 1;
         public float pitch { get; set; } = 1;
         public bool loop { get; set; }
@@ -104,7 +100,7 @@ namespace UnityEngine
         public void Play()
         {
             isPlaying = true;
-            Loop.Report("sound started: " + name + (clip ? " (" + clip.name + ")" : ""));
+            Loop.Report("sound started: " + name);
         }
 
         public void PlayOneShot(AudioClip sound, float volumeScale)
@@ -134,7 +130,6 @@ namespace UnityEngine
         readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
         public List<string> queue = new List<string>();
         public WrapMode wrapMode { get; set; }
-        public bool isPlaying => queue.Count > 0;
 
         // Every clip name has a state.
         public AnimationState this[string clip]
@@ -167,10 +162,7 @@ namespace UnityEngine
         public Vector2 pixelOffset { get; set; }
     }
 
-    public class GUITexture : Behaviour
-    {
-        public Texture texture;
-    }
+    public class GUITexture : Behaviour { }
 
     public class TextMesh : Component
     {

@@ -8,7 +8,7 @@ using System.Linq;
 
 namespace UnityEngine
 {
-    public enum KeyCode { None, H }
+    public enum KeyCode { H }
 
     public static class Input
     {

@@ -20,11 +20,18 @@ static class Play
         if (!keepPrefs) File.Delete(PlayerPrefs.path);
         UnityEngine.Random.seed = seed;
         Game.Start();
-        return Game.Screen();
+        var screen = Game.Screen();
+        Xunit.Assert.DoesNotContain("\nerror: ", screen);
+        return screen;
     }
 
-    /// <summary>Runs the commands and returns what the screen shows after the last.</summary>
-    public static string Run(params string[] commands) => commands.Select(Game.Run).ToList().Last();
+    /// <summary>Runs the commands and returns what the screen shows after the last; no script may fail on the way.</summary>
+    public static string Run(params string[] commands)
+    {
+        var screens = commands.Select(Game.Run).ToList();
+        Xunit.Assert.DoesNotContain(screens, s => s.Contains("\nerror: ") || s.StartsWith("no "));
+        return screens.Last();
+    }
 
     public static GameObject Obj(string name) => Game.named[name];
     public static T Get<T>(string name) where T : Component => Obj(name).GetComponent<T>();
