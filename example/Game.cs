@@ -96,21 +96,15 @@ public static class Game
     /// <summary>Objects by name, prefabs included; the last one of a name wins.</summary>
     public static Dictionary<string, GameObject> named = new Dictionary<string, GameObject>();
 
-    static IEnumerable<string> Table()
-    {
-        foreach (var v in Vehicles)
-        {
-            yield return v[0] + " @" + v[1] + ": Rigidbody Collider AudioSource SoundController CrashController " + v[3] +
-                " Car(camera1=" + v[2] + ",camera2=view2,camera3=view3,camera4=view4," + Gears + ")";
-            foreach (var part in new[] { "FrontLeftWheel", "FrontRightWheel", "BackLeftWheel", "BackRightWheel" })
-                yield return part + "<" + v[0] + ": WheelCollider";
-            yield return "Tacho_meter<" + v[0] + ": Collider";
-        }
-        foreach (var line in Scene) yield return line;
-        foreach (var part in new[] { "FrontLeftWheel", "FrontRightWheel", "BackLeftWheel", "BackRightWheel" })
-            yield return part + "<StealthCar: WheelCollider";
-        yield return "Tacho_meter<StealthCar: Collider";
-    }
+    // A vehicle's wheels and tachometer needle, which its driving script finds by name.
+    static IEnumerable<string> Parts(string vehicle) =>
+        new[] { "FrontLeftWheel", "FrontRightWheel", "BackLeftWheel", "BackRightWheel" }
+            .Select(wheel => wheel + "<" + vehicle + ": WheelCollider").Append("Tacho_meter<" + vehicle + ": Collider");
+
+    static IEnumerable<string> Table() =>
+        Vehicles.SelectMany(v => Parts(v[0]).Prepend(v[0] + " @" + v[1] + ": Rigidbody Collider AudioSource SoundController CrashController " + v[3] +
+                " Car(camera1=" + v[2] + ",camera2=view2,camera3=view3,camera4=view4," + Gears + ")"))
+            .Concat(Scene).Concat(Parts("StealthCar"));
 
     /// <summary>Builds the scene; the player loop calls this again when level 0 is loaded.</summary>
     public static void Build()
@@ -222,7 +216,7 @@ public static class Game
     public static string Screen()
     {
         var shown = new StringBuilder();
-        var components = Loop.Objects.SelectMany(o => o.GetComponentsInChildren(typeof(Component))).Distinct().ToList();
+        var components = Loop.Objects.Where(o => !o.transform.parent).SelectMany(o => o.GetComponentsInChildren(typeof(Component))).ToList();
         shown.AppendLine("buttons: " + string.Join(" | ", Loop.buttons.Select(b => b.label)));
         foreach (var box in Loop.boxes) shown.AppendLine("box: " + box);
         foreach (var text in components.OfType<GUIText>().Where(t => t.text != "")) shown.AppendLine("text " + text.name + ": " + text.text);
