@@ -53,7 +53,7 @@ public class JobTests
             Assert.Equal(1f, Time.timeScale);
             Assert.DoesNotContain("Quit Program", screen);
             Assert.Contains("cameras: " + camera + "\n", screen);
-            foreach (var other in vehicles.Select(v => v.Item2).Where(v => v != "Pickup").Append("RedCar"))
+            foreach (var other in vehicles.Select(v => v.Item2).Append("RedCar"))
             {
                 var drive = other == "StealthCar" ? (Behaviour)Play.Get<JoeCar>(other) : Play.Get<Car>(other);
                 Assert.Equal(other == name, drive.enabled);
@@ -61,10 +61,13 @@ public class JobTests
             }
         }
 
-        Play.Run("key escape", "click Ambulance");
-        Play.Obj("Ambulance").transform.position = new Vector3(0, 92, 0);
-        Play.Run("key escape", "click Reset vehicle position.");
-        Assert.Equal(new Vector3(964, 92, 908), Play.Obj("Ambulance").transform.position);
+        foreach (var (name, start) in new[] { ("Ambulance", new Vector3(964, 92, 908)), ("Pickup", new Vector3(972, 92, 935)) })
+        {
+            Play.Run("key escape", "click " + name);
+            Play.Obj(name).transform.position = new Vector3(0, 92, 0);
+            Play.Run("key escape", "click Reset vehicle position.");
+            Assert.Equal(start, Play.Obj(name).transform.position);
+        }
     }
 
     [Fact]
