@@ -184,7 +184,9 @@ public static class Game
         string rest = words.Length > 1 ? words[1] : "";
         string arg(int i) => rest.Split(' ')[i];
         GameObject obj(string name) => named.GetValueOrDefault(name) is GameObject o && o ? o : GameObject.Find(name);
-        if (new[] { "enter", "exit", "hit", "mouseup", "inspect" }.Contains(words[0]) && rest.Split(' ').FirstOrDefault(n => !obj(n)) is string missing)
+        float number(int i) => float.Parse(arg(i), CultureInfo.InvariantCulture);
+        if (new[] { "enter", "exit", "hit", "mouseup", "inspect", "move", "spin" }.Contains(words[0])
+            && rest.Split(' ').FirstOrDefault(n => !float.TryParse(n, NumberStyles.Float, CultureInfo.InvariantCulture, out _) && !obj(n)) is string missing)
             return "no object: " + missing + "\n";
         switch (words[0])
         {
@@ -192,7 +194,7 @@ public static class Game
             case "wait": Frames((int)Math.Round(float.Parse(rest, CultureInfo.InvariantCulture) / Loop.step)); break;
             case "key": Loop.PressKey(rest); Loop.Frame(); break;
             case "type": Loop.Type(rest); Loop.Frame(); break;
-            case "axis": Loop.SetAxis(arg(0), float.Parse(arg(1), CultureInfo.InvariantCulture)); Loop.Frame(); break;
+            case "axis": Loop.SetAxis(arg(0), number(1)); Loop.Frame(); break;
             case "click":
                 if (!Loop.Click(rest)) return "no button: " + rest + "\n";
                 Frames(2);
@@ -200,9 +202,20 @@ public static class Game
             case "enter": case "exit": Loop.Trigger(obj(arg(0)), obj(arg(1)), words[0] == "enter"); Loop.Frame(); break;
             case "hit": Loop.Collide(obj(arg(0)), obj(arg(1))); Loop.Frame(); break;
             case "mouseup": Loop.MouseUp(obj(rest)); Loop.Frame(); break;
+            // Where physics leaves a body, and how fast the wheel physics turns its wheels.
+            case "move":
+                obj(arg(0)).transform.position = new Vector3(number(1), number(2), number(3));
+                if (rest.Split(' ').Length > 4) obj(arg(0)).transform.rotation = Quaternion.Euler(number(4), number(5), number(6));
+                Loop.Frame();
+                break;
+            case "spin":
+                foreach (WheelCollider wheel in obj(arg(0)).GetComponentsInChildren(typeof(WheelCollider))) wheel.rpm = number(1);
+                Loop.Frame();
+                break;
             case "inspect": return Inspect(obj(rest));
             default: return "commands: frames N, wait SECONDS, key NAME, type TEXT, axis NAME VALUE, click LABEL, " +
-                "enter TRIGGER OBJECT, exit TRIGGER OBJECT, hit OBJECT OTHER, mouseup OBJECT, inspect OBJECT, quit\n";
+                "enter TRIGGER OBJECT, exit TRIGGER OBJECT, hit OBJECT OTHER, mouseup OBJECT, move OBJECT X Y Z [RX RY RZ], spin OBJECT RPM, " +
+                "inspect OBJECT, quit\n";
         }
         return Screen();
     }

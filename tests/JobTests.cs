@@ -64,8 +64,7 @@ public class JobTests
         foreach (var (name, start) in new[] { ("Ambulance", new Vector3(964, 92, 908)), ("Pickup", new Vector3(972, 92, 935)) })
         {
             Play.Run("key escape", "click " + name);
-            Play.Obj(name).transform.position = new Vector3(0, 92, 0);
-            Play.Run("key escape", "click Reset vehicle position.");
+            Play.Run("move " + name + " 0 92 0", "key escape", "click Reset vehicle position.");
             Assert.Equal(start, Play.Obj(name).transform.position);
         }
     }
@@ -95,8 +94,7 @@ public class JobTests
         var wheel = Play.Obj("SteeringWheel").transform;
         var idleNeedle = needle.rotation;
         var idleWheel = wheel.rotation;
-        car.BackLeftWheel.rpm = car.BackRightWheel.rpm = 1000;
-        var screen = Play.Run("axis Vertical 1", "axis Horizontal 1");
+        var screen = Play.Run("spin RedCar 1000", "axis Vertical 1", "axis Horizontal 1");
         Assert.Equal(1, car.CurrentGear);
         Assert.Equal(600 / 2.71f, car.BackLeftWheel.motorTorque, 3);
         Assert.Equal(35f, car.FrontLeftWheel.steerAngle, 3);
@@ -136,6 +134,8 @@ public class JobTests
         Assert.Contains("sound started: Cheer", screen);
         Play.Run("frames 100");
         Assert.Equal(0, Loop.Objects.Count(o => o.name == "Wall(Clone)"));
+        Play.Run("move Cueball 880 100 1090", "frames 2");
+        Assert.Equal(new Vector3(883.1628f, 133.9637f, 1093.197f), Play.Obj("Cueball").transform.position);
     }
 
     [Fact]
@@ -223,8 +223,7 @@ public class JobTests
         var screen = Play.Run("key escape", "click Maze Rover");
         Assert.Contains("text FindinMaze: Find the Green Charger and try to hit it.\n The Ninjas will help you.", screen);
         var rover = Play.Obj("Dodge_Charger").transform;
-        rover.position = new Vector3(1000, 92, 1000);
-        screen = Play.Run("hit spider Dodge_Charger");
+        screen = Play.Run("move Dodge_Charger 1000 92 1000", "hit spider Dodge_Charger");
         Assert.Contains("Some of the Ninjas may help you.", screen);
         Assert.False(Play.Get<Renderer>("ninja1").enabled);
         Assert.Equal(new Vector3(1038.67f, 91.9478f, 989.3008f), rover.position);

@@ -139,16 +139,14 @@ public class RuleTests
         foreach (var (rpm, from, to) in new[] { (1000f, 0, 1), (4000f, 2, 2), (1000f, 5, 4), (200f, 1, 1), (400f, 1, 1) })
         {
             car.CurrentGear = from;
-            car.BackLeftWheel.rpm = car.BackRightWheel.rpm = rpm;
-            Play.Run("frames 1");
+            Play.Run("spin RedCar " + rpm);
             Assert.Equal(to, car.CurrentGear);
             Assert.Equal(-0.5f * 600 / car.GearRatio[to], car.BackRightWheel.motorTorque, 3);
         }
         Play.Run("key escape", "click Stealth Car");
         joe.CurrentGear = 0;
-        joe.BackLeftWheel.rpm = joe.BackRightWheel.rpm = 1000;
         joe.rigidbody.velocity = new Vector3(0, 0, 30);
-        Play.Run("axis Horizontal 1");
+        Play.Run("spin StealthCar 1000", "axis Horizontal 1");
         Assert.Equal(1, joe.CurrentGear);
         Assert.Equal(-0.5f * 250 / 2.71f, joe.BackLeftWheel.motorTorque, 3);
         Assert.Equal(22.5f, joe.FrontLeftWheel.steerAngle, 3);
@@ -160,15 +158,13 @@ public class RuleTests
         Play.Start();
         Play.Run("key escape", "click Stealth Car");
         var car = Play.Obj("StealthCar").transform;
-        car.position = new Vector3(700, 141, 1000);
-        Play.Run("frames 2");
+        Play.Run("move StealthCar 700 141 1000", "frames 1");
         Assert.Equal(new Vector3(994, 92.29f, 935), car.position);
         Assert.Equal(-1000, Score.score);
         Play.Run("frames 2");
         Assert.Equal(-1000, Score.score);
 
-        car.rotation = Quaternion.Euler(0, 90, 180);
-        Play.Run("wait 3.9");
+        Play.Run("move StealthCar 994 92.29 935 0 90 180", "wait 3.88");
         Assert.Equal(180f, car.eulerAngles.z, 2);
         Play.Run("wait 0.2");
         Assert.Equal(0f, car.eulerAngles.z, 2);
