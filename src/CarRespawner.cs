@@ -22,11 +22,11 @@ public class CarRespawner : MonoBehaviour {
         ((Component)this).rigidbody.drag = (float)1;
     }
     public virtual void Update() {
-        // Rotate is relative to the current orientation, so each hit adds a further turn rather
-        // than restoring a fixed heading. Velocity is left as it was.
+        // The heading is set, not added to the current orientation, so each hit leaves the car
+        // facing the same way. Velocity is left as it was.
         if (PauseMenuScript.spidertrig == 2) {
             ((Component)this).transform.position = new Vector3((float)1038.67d, (float)91.9478d, (float)989.3008d);
-            ((Component)this).transform.Rotate((float)2.45906d, (float)180, (float)0.534839d);
+            ((Component)this).transform.rotation = Quaternion.Euler((float)2.45906d, (float)180, (float)0.534839d);
             Score.score = Score.score + 2000;
             // Moving spidertrig off 2 stops this branch from repeating on the next frame.
             PauseMenuScript.spidertrig = 1;
@@ -81,11 +81,11 @@ public class CarRespawner : MonoBehaviour {
             ((Behaviour)((Car)((Component)this).GetComponent(typeof(Car)))).enabled = false;
             ((Component)this).rigidbody.drag = (float)1;
         }
-        // This reset also applies a relative rotation, so repeated resets accumulate turns, and it
+        // This reset also sets the starting heading, so repeated resets face the same way, and it
         // clears reset so the move happens once.
         if (PauseMenuScript.reset == 1 && PauseMenuScript.bryce == 3) {
             ((Component)this).transform.position = new Vector3((float)1038.67d, (float)91.9478d, (float)989.3008d);
-            ((Component)this).transform.Rotate((float)2.45906d, (float)92.10892d, (float)0);
+            ((Component)this).transform.rotation = Quaternion.Euler((float)2.45906d, (float)92.10892d, (float)0);
             PauseMenuScript.reset = 0;
         }
     }

@@ -1023,6 +1023,8 @@ public class Dictionary : MonoBehaviour
             Tables.bill = UnityEngine.Random.Range(0, 445);
             if (Tables.bill == Rampwords.numword)
                 Tables.fred = checked(Tables.fred+1);
+            if (RuntimeServices.EqualityOperator(dictans[Tables.bill], dictans[Rampwords.numword]))
+                Tables.fred = checked(Tables.fred+1);
             int index = 1;
             while (index <= 4)
             {

@@ -1,6 +1,6 @@
 /*
- * When Tables.moveSwat is 1, moves this object to a fixed point and clears the flag. Rotate adds
- * to the current rotation, so each request turns it further.
+ * When Tables.moveSwat is 1, moves this object to a fixed point and heading and clears the flag,
+ * so each request leaves it facing the same way.
  */
 using System;
 using UnityEngine;
@@ -14,7 +14,7 @@ public class MoveSwat : MonoBehaviour
         if (Tables.moveSwat == 1)
         {
             ((Component)this).transform.position = new Vector3(883.8043f, 132.3633f, 1089.2f);
-            ((Component)this).transform.Rotate(359.7632f, 270f, 358.5035f);
+            ((Component)this).transform.rotation = Quaternion.Euler(359.7632f, 270f, 358.5035f);
             Tables.moveSwat = 0;
         }
     }

@@ -92,6 +92,7 @@ public class PauseMenuScript : MonoBehaviour
 			Tables.showans = 1;
 			table = 4;
 			rampword = 3;
+			tach = 0;
 			camera1.enabled = true;
 			camera2.enabled = false;
 			camera3.enabled = false;

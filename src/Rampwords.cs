@@ -1501,7 +1501,7 @@ public class Rampwords : MonoBehaviour {
             GUI.skin = newSkin;
             GetComponent<GUIText>().material.color = Color.cyan;
             string replace = "___";
-            string blankedSentence = Regex.Replace(this.sentences[numword], "\\b" + Regex.Escape(this.words[numword].Trim()) + "\\b", replace);
+            string blankedSentence = Regex.Replace(this.sentences[numword], "\\b" + Regex.Escape(this.words[numword].Trim()) + "\\b", replace, RegexOptions.IgnoreCase);
             if (Screen.width > 1024) {
                 GetComponent<GUIText>().fontSize = 30;
             } else {

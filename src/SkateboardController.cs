@@ -1,7 +1,7 @@
 /// <summary>
 /// Sets the skateboard's Car component and drag from the shared linda mode every frame: only mode
 /// 11 enables Car with zero drag, and every other mode from 1 to 12 disables it with drag 1.
-/// Holding H plays the Skateboard object's audio, and a reset request while bryce is 11 moves the
+/// Pressing H plays the Skateboard object's audio, and a reset request while bryce is 11 moves the
 /// board to a fixed spot and clears the request.
 /// </summary>
 [System.Serializable]
@@ -21,9 +21,9 @@ public class SkateboardController : UnityEngine.MonoBehaviour
 
     public virtual void Update()
     {
-        // GetKey is true on every frame the key is held, so Play restarts the clip each frame
-        // while H stays down.
-        if (UnityEngine.Input.GetKey(UnityEngine.KeyCode.H)) {
+        // GetKeyDown is true only on the frame the key goes down, so the clip plays through while
+        // H stays down.
+        if (UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.H)) {
             Skateboard.audio.Play();
         }
         // A linda value outside 1 to 12 matches no branch and leaves Car and drag as they were.

@@ -98,7 +98,7 @@ public class SwatChoose : MonoBehaviour
         if (PauseMenuScript.reset == 1 && PauseMenuScript.bryce == 9)
         {
             transform.position = new Vector3(883.8043f, 132.3633f, 1089.2f);
-            transform.Rotate(359.7632f,270f, 358.5035f);
+            transform.rotation = Quaternion.Euler(359.7632f,270f, 358.5035f);
             PauseMenuScript.cueballmove = 1;
             PauseMenuScript.reset = 0;
         }

@@ -20,8 +20,8 @@ public class WheelAlignment_Script : MonoBehaviour {
 	//! Updates position and rotation uniformly with respect to the turns made to the right or left.
 	public virtual void Update () {
 		
-		// The ray reaches suspension travel plus radius; only when it finds no ground is the mesh
-		// set at full suspension extension.
+		// The ray reaches suspension travel plus radius; where it finds ground the mesh sits one
+		// radius above the hit point, else at full suspension extension.
 		RaycastHit hit;
 		
 		//Store the position in the appropriate direction.
@@ -29,6 +29,7 @@ public class WheelAlignment_Script : MonoBehaviour {
 		
 		//Do a raycast to find out whether the wheel touches the ground.
 		if (Physics.Raycast(CurrentPosition, -CorrespondingCollider.transform.up, out hit, CorrespondingCollider.suspensionDistance + CorrespondingCollider.radius)){
+			transform.position = hit.point + CorrespondingCollider.transform.up*CorrespondingCollider.radius;
 		}else{
 			//Update transform position.
 			transform.position = CurrentPosition - CorrespondingCollider.transform.up*CorrespondingCollider.suspensionDistance;

@@ -29,7 +29,7 @@ public class bill : MonoBehaviour {
 		mas = 0;
 		}
 		
-		if(Input.GetKey("h") && PauseMenuScript.flash != 1){
+		if(Input.GetKeyDown("h") && PauseMenuScript.flash != 1){
 			mag.audio.Play();
 			audio.volume = 1;
 		}

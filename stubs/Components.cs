@@ -78,7 +78,10 @@ namespace UnityEngine
         public ContactPoint[] contacts;
     }
 
-    public struct RaycastHit { }
+    public struct RaycastHit
+    {
+        public Vector3 point;
+    }
 
     public static class Physics
     {

@@ -18,6 +18,7 @@ namespace UnityEngine
         public static bool GetKey(string name) => keys.Contains(name.ToLowerInvariant());
         public static bool GetKey(KeyCode key) => GetKey(key.ToString());
         public static bool GetKeyDown(string name) => GetKey(name);
+        public static bool GetKeyDown(KeyCode key) => GetKey(key);
         public static float GetAxis(string axisName) => axes.TryGetValue(axisName, out float value) ? value : 0;
     }
 

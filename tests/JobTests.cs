@@ -67,6 +67,13 @@ public class JobTests
             Play.Run("move " + name + " 0 92 0", "key escape", "click Reset vehicle position.");
             Assert.Equal(start, Play.Obj(name).transform.position);
         }
+        // A reset also restores the heading, however the vehicle was turned before it.
+        foreach (var (button, name, heading) in new[] {
+            ("Maze Rover", "Dodge_Charger", Quaternion.Euler(2.45906f, 92.10892f, 0)), ("Pool Table Racer", "Swat", Quaternion.Euler(359.7632f, 270f, 358.5035f)) })
+        {
+            Play.Run("key escape", "click " + button, "move " + name + " 0 92 0 0 45 0", "key escape", "click Reset vehicle position.");
+            Assert.Equal(heading, Play.Obj(name).transform.rotation);
+        }
     }
 
     [Fact]
@@ -128,8 +135,9 @@ public class JobTests
         screen = Play.Run($"enter Pocket{right % 6 + 1} Cueball");
         Assert.Equal(0, Score.score);
         Assert.Contains("What is", screen);
-        screen = Play.Run($"enter Pocket{right} Cueball");
+        screen = Play.Run("move Swat 880 133 1090 0 45 0", $"enter Pocket{right} Cueball");
         Assert.Matches($"text Tables: [A-Za-z ]+!!   {a} times {b}  =  {a * b}\n", screen);
+        Assert.Equal(Quaternion.Euler(359.7632f, 270f, 358.5035f), Play.Obj("Swat").transform.rotation);
         Assert.Equal(2000, Score.score);
         Assert.Contains("sound started: Cheer", screen);
         Play.Run("frames 100");
@@ -161,6 +169,10 @@ public class JobTests
         Play.Run("enter Leavetrig2 RedCar", "click Scramble");
         word = ramp.words[Rampwords.numword].ToLower();
         Assert.Equal(string.Concat(word.OrderBy(c => c)), Play.Get<TextMesh>("Ramp" + Tables.tot).text);
+
+        // This start picks "many" for "Many players stood politely in line.": the word is blanked whatever its case.
+        Play.Start(675);
+        Assert.Contains("text Rampwords: ___ players stood politely in line.\n", Play.Run("enter Leavetrig2 RedCar", "click Ramp Jumper"));
     }
 
     [Fact]
@@ -223,10 +235,11 @@ public class JobTests
         var screen = Play.Run("key escape", "click Maze Rover");
         Assert.Contains("text FindinMaze: Find the Green Charger and try to hit it.\n The Ninjas will help you.", screen);
         var rover = Play.Obj("Dodge_Charger").transform;
-        screen = Play.Run("move Dodge_Charger 1000 92 1000", "hit spider Dodge_Charger");
+        screen = Play.Run("move Dodge_Charger 1000 92 1000 0 45 0", "hit spider Dodge_Charger");
         Assert.Contains("Some of the Ninjas may help you.", screen);
         Assert.False(Play.Get<Renderer>("ninja1").enabled);
         Assert.Equal(new Vector3(1038.67f, 91.9478f, 989.3008f), rover.position);
+        Assert.Equal(Quaternion.Euler(2.45906f, 180, 0.534839f), rover.rotation);
         Assert.Equal(2000, Score.score);
 
         Play.Run("exit Exittrig Dodge_Charger");
