@@ -18,8 +18,8 @@ public class CarRespawnPoint : MonoBehaviour
 
     public virtual void Start()
     {
-        ((Car)((Component)this).GetComponent(typeof(Car))).enabled = false;
-        ((Component)this).rigidbody.drag = 1f;
+        ((Car)GetComponent(typeof(Car))).enabled = false;
+        rigidbody.drag = 1f;
     }
 
     /// <summary>
@@ -30,81 +30,81 @@ public class CarRespawnPoint : MonoBehaviour
     {
         if (PauseMenuScript.linda == 1)
         {
-            ((Car)((Component)this).GetComponent(typeof(Car))).enabled = false;
-            ((Component)this).rigidbody.drag = 1f;
+            ((Car)GetComponent(typeof(Car))).enabled = false;
+            rigidbody.drag = 1f;
         }
 
         if (PauseMenuScript.linda == 2)
         {
-            ((Car)((Component)this).GetComponent(typeof(Car))).enabled = false;
-            ((Component)this).rigidbody.drag = 1f;
+            ((Car)GetComponent(typeof(Car))).enabled = false;
+            rigidbody.drag = 1f;
         }
 
         if (PauseMenuScript.linda == 3)
         {
-            ((Car)((Component)this).GetComponent(typeof(Car))).enabled = false;
-            ((Component)this).rigidbody.drag = 1f;
+            ((Car)GetComponent(typeof(Car))).enabled = false;
+            rigidbody.drag = 1f;
         }
 
         if (PauseMenuScript.linda == 4)
         {
-            ((Car)((Component)this).GetComponent(typeof(Car))).enabled = false;
-            ((Component)this).rigidbody.drag = 1f;
+            ((Car)GetComponent(typeof(Car))).enabled = false;
+            rigidbody.drag = 1f;
         }
 
         if (PauseMenuScript.linda == 5)
         {
-            ((Car)((Component)this).GetComponent(typeof(Car))).enabled = false;
-            ((Component)this).rigidbody.drag = 1f;
+            ((Car)GetComponent(typeof(Car))).enabled = false;
+            rigidbody.drag = 1f;
         }
 
         if (PauseMenuScript.linda == 6)
         {
-            ((Car)((Component)this).GetComponent(typeof(Car))).enabled = true;
-            ((Component)this).rigidbody.drag = 0f;
+            ((Car)GetComponent(typeof(Car))).enabled = true;
+            rigidbody.drag = 0f;
         }
 
         if (PauseMenuScript.linda == 7)
         {
-            ((Car)((Component)this).GetComponent(typeof(Car))).enabled = false;
-            ((Component)this).rigidbody.drag = 1f;
+            ((Car)GetComponent(typeof(Car))).enabled = false;
+            rigidbody.drag = 1f;
         }
 
         if (PauseMenuScript.linda == 8)
         {
-            ((Car)((Component)this).GetComponent(typeof(Car))).enabled = false;
-            ((Component)this).rigidbody.drag = 1f;
+            ((Car)GetComponent(typeof(Car))).enabled = false;
+            rigidbody.drag = 1f;
         }
 
         if (PauseMenuScript.linda == 9)
         {
-            ((Car)((Component)this).GetComponent(typeof(Car))).enabled = false;
-            ((Component)this).rigidbody.drag = 1f;
+            ((Car)GetComponent(typeof(Car))).enabled = false;
+            rigidbody.drag = 1f;
         }
 
         if (PauseMenuScript.linda == 10)
         {
-            ((Car)((Component)this).GetComponent(typeof(Car))).enabled = false;
-            ((Component)this).rigidbody.drag = 1f;
+            ((Car)GetComponent(typeof(Car))).enabled = false;
+            rigidbody.drag = 1f;
         }
 
         if (PauseMenuScript.linda == 11)
         {
-            ((Car)((Component)this).GetComponent(typeof(Car))).enabled = false;
-            ((Component)this).rigidbody.drag = 1f;
+            ((Car)GetComponent(typeof(Car))).enabled = false;
+            rigidbody.drag = 1f;
         }
 
         if (PauseMenuScript.linda == 12)
         {
-            ((Car)((Component)this).GetComponent(typeof(Car))).enabled = false;
-            ((Component)this).rigidbody.drag = 1f;
+            ((Car)GetComponent(typeof(Car))).enabled = false;
+            rigidbody.drag = 1f;
         }
 
         // Reset is shared, so the bryce test limits this move to requests paired with 6. Clearing
         // reset stops the position being overwritten every frame.
         if (PauseMenuScript.reset == 1 && PauseMenuScript.bryce == 6)
         {
-            ((Component)this).transform.position = new Vector3(960.308f, 92.1169f, 1032.784f);
+            transform.position = new Vector3(960.308f, 92.1169f, 1032.784f);
             PauseMenuScript.reset = 0;
         }
     }

@@ -24,82 +24,82 @@ public class CarRespawnZone : MonoBehaviour
     /// </summary>
     public virtual void Start()
     {
-        ((Component)this).rigidbody.drag = 1f;
-        ((Car)((Component)this).GetComponent(typeof(Car))).enabled = false;
+        rigidbody.drag = 1f;
+        ((Car)GetComponent(typeof(Car))).enabled = false;
     }
 
     public virtual void Update()
     {
         if (PauseMenuScript.linda == 1)
         {
-            ((Car)((Component)this).GetComponent(typeof(Car))).enabled = false;
-            ((Component)this).rigidbody.drag = 1f;
+            ((Car)GetComponent(typeof(Car))).enabled = false;
+            rigidbody.drag = 1f;
         }
 
         if (PauseMenuScript.linda == 2)
         {
-            ((Car)((Component)this).GetComponent(typeof(Car))).enabled = false;
-            ((Component)this).rigidbody.drag = 1f;
+            ((Car)GetComponent(typeof(Car))).enabled = false;
+            rigidbody.drag = 1f;
         }
 
         if (PauseMenuScript.linda == 3)
         {
-            ((Car)((Component)this).GetComponent(typeof(Car))).enabled = false;
-            ((Component)this).rigidbody.drag = 1f;
+            ((Car)GetComponent(typeof(Car))).enabled = false;
+            rigidbody.drag = 1f;
         }
 
         if (PauseMenuScript.linda == 4)
         {
-            ((Car)((Component)this).GetComponent(typeof(Car))).enabled = false;
-            ((Component)this).rigidbody.drag = 1f;
+            ((Car)GetComponent(typeof(Car))).enabled = false;
+            rigidbody.drag = 1f;
         }
 
         if (PauseMenuScript.linda == 5)
         {
-            ((Car)((Component)this).GetComponent(typeof(Car))).enabled = true;
-            ((Component)this).rigidbody.drag = 0f;
+            ((Car)GetComponent(typeof(Car))).enabled = true;
+            rigidbody.drag = 0f;
         }
 
         if (PauseMenuScript.linda == 6)
         {
-            ((Car)((Component)this).GetComponent(typeof(Car))).enabled = false;
-            ((Component)this).rigidbody.drag = 1f;
+            ((Car)GetComponent(typeof(Car))).enabled = false;
+            rigidbody.drag = 1f;
         }
 
         if (PauseMenuScript.linda == 7)
         {
-            ((Car)((Component)this).GetComponent(typeof(Car))).enabled = false;
-            ((Component)this).rigidbody.drag = 1f;
+            ((Car)GetComponent(typeof(Car))).enabled = false;
+            rigidbody.drag = 1f;
         }
 
         if (PauseMenuScript.linda == 8)
         {
-            ((Car)((Component)this).GetComponent(typeof(Car))).enabled = false;
-            ((Component)this).rigidbody.drag = 1f;
+            ((Car)GetComponent(typeof(Car))).enabled = false;
+            rigidbody.drag = 1f;
         }
 
         if (PauseMenuScript.linda == 9)
         {
-            ((Car)((Component)this).GetComponent(typeof(Car))).enabled = false;
-            ((Component)this).rigidbody.drag = 1f;
+            ((Car)GetComponent(typeof(Car))).enabled = false;
+            rigidbody.drag = 1f;
         }
 
         if (PauseMenuScript.linda == 10)
         {
-            ((Car)((Component)this).GetComponent(typeof(Car))).enabled = false;
-            ((Component)this).rigidbody.drag = 1f;
+            ((Car)GetComponent(typeof(Car))).enabled = false;
+            rigidbody.drag = 1f;
         }
 
         if (PauseMenuScript.linda == 11)
         {
-            ((Car)((Component)this).GetComponent(typeof(Car))).enabled = false;
-            ((Component)this).rigidbody.drag = 1f;
+            ((Car)GetComponent(typeof(Car))).enabled = false;
+            rigidbody.drag = 1f;
         }
 
         if (PauseMenuScript.linda == 12)
         {
-            ((Car)((Component)this).GetComponent(typeof(Car))).enabled = false;
-            ((Component)this).rigidbody.drag = 1f;
+            ((Car)GetComponent(typeof(Car))).enabled = false;
+            rigidbody.drag = 1f;
         }
 
         // Both flags must match, so a reset paired with another bryce value is ignored here.
@@ -107,7 +107,7 @@ public class CarRespawnZone : MonoBehaviour
         // frame.
         if (PauseMenuScript.reset == 1 && PauseMenuScript.bryce == 5)
         {
-            ((Component)this).transform.position = new Vector3(975.228f, 92f, 928.9509f);
+            transform.position = new Vector3(975.228f, 92f, 928.9509f);
             PauseMenuScript.reset = 0;
         }
     }

@@ -16,76 +16,76 @@ public class CarRespawner : MonoBehaviour {
     /// drag 1.
     /// </summary>
     public virtual void Start() {
-        ((Component)this).transform.position = new Vector3((float)1038.67d, (float)91.9478d, (float)989.3008d);
-        ((Component)this).transform.Rotate((float)2.45906d, (float)92.10892d, (float)0);
-        ((Behaviour)((Car)((Component)this).GetComponent(typeof(Car)))).enabled = false;
-        ((Component)this).rigidbody.drag = (float)1;
+        transform.position = new Vector3((float)1038.67d, (float)91.9478d, (float)989.3008d);
+        transform.Rotate((float)2.45906d, (float)92.10892d, (float)0);
+        ((Car)GetComponent(typeof(Car))).enabled = false;
+        rigidbody.drag = (float)1;
     }
     public virtual void Update() {
         // The heading is set, not added to the current orientation, so each hit leaves the car
         // facing the same way. Velocity is left as it was.
         if (PauseMenuScript.spidertrig == 2) {
-            ((Component)this).transform.position = new Vector3((float)1038.67d, (float)91.9478d, (float)989.3008d);
-            ((Component)this).transform.rotation = Quaternion.Euler((float)2.45906d, (float)180, (float)0.534839d);
+            transform.position = new Vector3((float)1038.67d, (float)91.9478d, (float)989.3008d);
+            transform.rotation = Quaternion.Euler((float)2.45906d, (float)180, (float)0.534839d);
             Score.score = Score.score + 2000;
             // Moving spidertrig off 2 stops this branch from repeating on the next frame.
             PauseMenuScript.spidertrig = 1;
         }
         if (PauseMenuScript.linda == 1) {
-            ((Behaviour)((Car)((Component)this).GetComponent(typeof(Car)))).enabled = false;
-            ((Component)this).rigidbody.drag = (float)1;
+            ((Car)GetComponent(typeof(Car))).enabled = false;
+            rigidbody.drag = (float)1;
         }
         if (PauseMenuScript.linda == 2) {
-            ((Behaviour)((Car)((Component)this).GetComponent(typeof(Car)))).enabled = false;
-            ((Component)this).rigidbody.drag = (float)1;
+            ((Car)GetComponent(typeof(Car))).enabled = false;
+            rigidbody.drag = (float)1;
         }
         // Only linda 3 enables this car, with drag 0. Every other value from 1 to 12 parks it, and
         // values outside that range keep the last state.
         if (PauseMenuScript.linda == 3) {
-            ((Behaviour)((Car)((Component)this).GetComponent(typeof(Car)))).enabled = true;
-            ((Component)this).rigidbody.drag = (float)0;
+            ((Car)GetComponent(typeof(Car))).enabled = true;
+            rigidbody.drag = (float)0;
         }
         if (PauseMenuScript.linda == 4) {
-            ((Behaviour)((Car)((Component)this).GetComponent(typeof(Car)))).enabled = false;
-            ((Component)this).rigidbody.drag = (float)1;
+            ((Car)GetComponent(typeof(Car))).enabled = false;
+            rigidbody.drag = (float)1;
         }
         if (PauseMenuScript.linda == 5) {
-            ((Behaviour)((Car)((Component)this).GetComponent(typeof(Car)))).enabled = false;
-            ((Component)this).rigidbody.drag = (float)1;
+            ((Car)GetComponent(typeof(Car))).enabled = false;
+            rigidbody.drag = (float)1;
         }
         if (PauseMenuScript.linda == 6) {
-            ((Behaviour)((Car)((Component)this).GetComponent(typeof(Car)))).enabled = false;
-            ((Component)this).rigidbody.drag = (float)1;
+            ((Car)GetComponent(typeof(Car))).enabled = false;
+            rigidbody.drag = (float)1;
         }
         if (PauseMenuScript.linda == 7) {
-            ((Behaviour)((Car)((Component)this).GetComponent(typeof(Car)))).enabled = false;
-            ((Component)this).rigidbody.drag = (float)1;
+            ((Car)GetComponent(typeof(Car))).enabled = false;
+            rigidbody.drag = (float)1;
         }
         if (PauseMenuScript.linda == 8) {
-            ((Behaviour)((Car)((Component)this).GetComponent(typeof(Car)))).enabled = false;
-            ((Component)this).rigidbody.drag = (float)1;
+            ((Car)GetComponent(typeof(Car))).enabled = false;
+            rigidbody.drag = (float)1;
         }
         if (PauseMenuScript.linda == 9) {
-            ((Behaviour)((Car)((Component)this).GetComponent(typeof(Car)))).enabled = false;
-            ((Component)this).rigidbody.drag = (float)1;
+            ((Car)GetComponent(typeof(Car))).enabled = false;
+            rigidbody.drag = (float)1;
         }
         if (PauseMenuScript.linda == 10) {
-            ((Behaviour)((Car)((Component)this).GetComponent(typeof(Car)))).enabled = false;
-            ((Component)this).rigidbody.drag = (float)1;
+            ((Car)GetComponent(typeof(Car))).enabled = false;
+            rigidbody.drag = (float)1;
         }
         if (PauseMenuScript.linda == 11) {
-            ((Behaviour)((Car)((Component)this).GetComponent(typeof(Car)))).enabled = false;
-            ((Component)this).rigidbody.drag = (float)1;
+            ((Car)GetComponent(typeof(Car))).enabled = false;
+            rigidbody.drag = (float)1;
         }
         if (PauseMenuScript.linda == 12) {
-            ((Behaviour)((Car)((Component)this).GetComponent(typeof(Car)))).enabled = false;
-            ((Component)this).rigidbody.drag = (float)1;
+            ((Car)GetComponent(typeof(Car))).enabled = false;
+            rigidbody.drag = (float)1;
         }
         // This reset also sets the starting heading, so repeated resets face the same way, and it
         // clears reset so the move happens once.
         if (PauseMenuScript.reset == 1 && PauseMenuScript.bryce == 3) {
-            ((Component)this).transform.position = new Vector3((float)1038.67d, (float)91.9478d, (float)989.3008d);
-            ((Component)this).transform.rotation = Quaternion.Euler((float)2.45906d, (float)92.10892d, (float)0);
+            transform.position = new Vector3((float)1038.67d, (float)91.9478d, (float)989.3008d);
+            transform.rotation = Quaternion.Euler((float)2.45906d, (float)92.10892d, (float)0);
             PauseMenuScript.reset = 0;
         }
     }

@@ -17,66 +17,66 @@ public class CarStateController : MonoBehaviour {
     /// in the meantime.
     /// </summary>
     public virtual void Start() {
-        ((Behaviour)((Car)((Component)this).GetComponent(typeof(Car)))).enabled = false;
-        ((Component)this).rigidbody.drag = (float)1;
+        ((Car)GetComponent(typeof(Car))).enabled = false;
+        rigidbody.drag = (float)1;
     }
     public virtual void Update() {
         // Every value from 1 to 12 except 4 parks the car. A value outside 1 to 12 matches no
         // branch, so whatever state was last set persists.
         if (PauseMenuScript.linda == 1) {
-            ((Behaviour)((Car)((Component)this).GetComponent(typeof(Car)))).enabled = false;
-            ((Component)this).rigidbody.drag = (float)1;
+            ((Car)GetComponent(typeof(Car))).enabled = false;
+            rigidbody.drag = (float)1;
         }
         if (PauseMenuScript.linda == 2) {
-            ((Behaviour)((Car)((Component)this).GetComponent(typeof(Car)))).enabled = false;
-            ((Component)this).rigidbody.drag = (float)1;
+            ((Car)GetComponent(typeof(Car))).enabled = false;
+            rigidbody.drag = (float)1;
         }
         if (PauseMenuScript.linda == 3) {
-            ((Behaviour)((Car)((Component)this).GetComponent(typeof(Car)))).enabled = false;
-            ((Component)this).rigidbody.drag = (float)1;
+            ((Car)GetComponent(typeof(Car))).enabled = false;
+            rigidbody.drag = (float)1;
         }
         // Only linda 4 enables this car, with drag 0 so its motion is not damped.
         if (PauseMenuScript.linda == 4) {
-            ((Behaviour)((Car)((Component)this).GetComponent(typeof(Car)))).enabled = true;
-            ((Component)this).rigidbody.drag = (float)0;
+            ((Car)GetComponent(typeof(Car))).enabled = true;
+            rigidbody.drag = (float)0;
         }
         if (PauseMenuScript.linda == 5) {
-            ((Behaviour)((Car)((Component)this).GetComponent(typeof(Car)))).enabled = false;
-            ((Component)this).rigidbody.drag = (float)1;
+            ((Car)GetComponent(typeof(Car))).enabled = false;
+            rigidbody.drag = (float)1;
         }
         if (PauseMenuScript.linda == 6) {
-            ((Behaviour)((Car)((Component)this).GetComponent(typeof(Car)))).enabled = false;
-            ((Component)this).rigidbody.drag = (float)1;
+            ((Car)GetComponent(typeof(Car))).enabled = false;
+            rigidbody.drag = (float)1;
         }
         if (PauseMenuScript.linda == 7) {
-            ((Behaviour)((Car)((Component)this).GetComponent(typeof(Car)))).enabled = false;
-            ((Component)this).rigidbody.drag = (float)1;
+            ((Car)GetComponent(typeof(Car))).enabled = false;
+            rigidbody.drag = (float)1;
         }
         if (PauseMenuScript.linda == 8) {
-            ((Behaviour)((Car)((Component)this).GetComponent(typeof(Car)))).enabled = false;
-            ((Component)this).rigidbody.drag = (float)1;
+            ((Car)GetComponent(typeof(Car))).enabled = false;
+            rigidbody.drag = (float)1;
         }
         if (PauseMenuScript.linda == 9) {
-            ((Behaviour)((Car)((Component)this).GetComponent(typeof(Car)))).enabled = false;
-            ((Component)this).rigidbody.drag = (float)1;
+            ((Car)GetComponent(typeof(Car))).enabled = false;
+            rigidbody.drag = (float)1;
         }
         if (PauseMenuScript.linda == 10) {
-            ((Behaviour)((Car)((Component)this).GetComponent(typeof(Car)))).enabled = false;
-            ((Component)this).rigidbody.drag = (float)1;
+            ((Car)GetComponent(typeof(Car))).enabled = false;
+            rigidbody.drag = (float)1;
         }
         if (PauseMenuScript.linda == 11) {
-            ((Behaviour)((Car)((Component)this).GetComponent(typeof(Car)))).enabled = false;
-            ((Component)this).rigidbody.drag = (float)1;
+            ((Car)GetComponent(typeof(Car))).enabled = false;
+            rigidbody.drag = (float)1;
         }
         if (PauseMenuScript.linda == 12) {
-            ((Behaviour)((Car)((Component)this).GetComponent(typeof(Car)))).enabled = false;
-            ((Component)this).rigidbody.drag = (float)1;
+            ((Car)GetComponent(typeof(Car))).enabled = false;
+            rigidbody.drag = (float)1;
         }
         // The reset applies only while bryce is 4. The target is an absolute world position, and
         // rotation and velocity are left unchanged, so any motion the car had carries on after the
         // move.
         if (PauseMenuScript.reset == 1 && PauseMenuScript.bryce == 4) {
-            ((Component)this).transform.position = new Vector3((float)968, (float)92, (float)928.2599d);
+            transform.position = new Vector3((float)968, (float)92, (float)928.2599d);
             // Clearing the flag makes the move happen once per request instead of every frame.
             PauseMenuScript.reset = 0;
         }

@@ -8,7 +8,7 @@ using Boo.Lang.Runtime;
 [Serializable]
 public class Fence : MonoBehaviour {
     public virtual void Update() {
-        if (PauseMenuScript.trans == 1) ((Component)this).renderer.enabled = false;
-        if (PauseMenuScript.trans == 2) ((Component)this).renderer.enabled = true;
+        if (PauseMenuScript.trans == 1) renderer.enabled = false;
+        if (PauseMenuScript.trans == 2) renderer.enabled = true;
     }
 }

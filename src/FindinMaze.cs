@@ -12,13 +12,13 @@ public class FindinMaze : MonoBehaviour {
     public virtual void OnGUI() {
         if (PauseMenuScript.bryce == 3) {
             GUI.skin = newSkin;
-            ((Component)this).guiText.fontSize = 30;
-            ((Component)this).guiText.material.color = Color.blue;
-            if (PauseMenuScript.counttrig == 0) ((Component)this).guiText.text = "Find the Green Charger and try to hit it.\n The Ninjas will help you.";
+            guiText.fontSize = 30;
+            guiText.material.color = Color.blue;
+            if (PauseMenuScript.counttrig == 0) guiText.text = "Find the Green Charger and try to hit it.\n The Ninjas will help you.";
             // counttrig from 1 to 5 gives the partial-help message and 6 or more gives the plain
             // one. A negative value matches no branch and keeps the previous text.
-            if (PauseMenuScript.counttrig > 0 && PauseMenuScript.counttrig < 6) ((Component)this).guiText.text = "Find the Green Charger and try to hit it.\n Some of the Ninjas may help you.";
-            if (PauseMenuScript.counttrig > 5) ((Component)this).guiText.text = "Find the Green Charger and try to hit it. Good luck!";
-        } else ((Component)this).guiText.text = string.Empty;
+            if (PauseMenuScript.counttrig > 0 && PauseMenuScript.counttrig < 6) guiText.text = "Find the Green Charger and try to hit it.\n Some of the Ninjas may help you.";
+            if (PauseMenuScript.counttrig > 5) guiText.text = "Find the Green Charger and try to hit it. Good luck!";
+        } else guiText.text = string.Empty;
     }
 }

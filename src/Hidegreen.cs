@@ -9,10 +9,10 @@ using Boo.Lang.Runtime;
 public class Hidegreen : MonoBehaviour {
     public virtual void Update() {
         if (PauseMenuScript.counttrig == 3) {
-            ((Component)this).renderer.enabled = false;
+            renderer.enabled = false;
             // Nothing here turns the renderer back on, so the object stays hidden after counttrig
             // moves past 3.
-            RuntimeServices.SetProperty(((Component)this).collider, "smoothSphereCollisions", false);
+            RuntimeServices.SetProperty(collider, "smoothSphereCollisions", false);
         }
     }
 }

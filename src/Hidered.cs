@@ -10,6 +10,6 @@ public class Hidered : MonoBehaviour {
     GameObject TheDwarf;
     public virtual void Start() {
         TheDwarf = GameObject.Find("microninja");
-        ((Component)this).animation["idle"].speed = 0.4f;
+        animation["idle"].speed = 0.4f;
     }
 }

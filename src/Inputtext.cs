@@ -21,18 +21,18 @@ public class Inputtext : MonoBehaviour {
                 char key = RuntimeServices.UnboxChar(keys.Current);
                 // A backspace wipes the whole answer rather than only its last character.
                 if (key == "\u0008"[0]) {
-                    if (((Component)this).guiText.text.Length != 0) ((Component)this).guiText.text = string.Empty;
+                    if (guiText.text.Length != 0) guiText.text = string.Empty;
                 } else {
-                    ((Component)this).guiText.material.color = Color.cyan;
-                    ((Component)this).guiText.fontSize = 56;
-                    ((Component)this).guiText.text = RuntimeServices.op_Addition(((Component)this).guiText.text, key);
+                    guiText.material.color = Color.cyan;
+                    guiText.fontSize = 56;
+                    guiText.text = RuntimeServices.op_Addition(guiText.text, key);
                     UnityRuntimeServices.Update(keys, key);
                 }
             }
         }
         // The answer is copied out every frame, even when flash is 0, so PauseMenuScript.ansflash
         // always mirrors the displayed text.
-        PauseMenuScript.ansflash = ((Component)this).guiText.text;
+        PauseMenuScript.ansflash = guiText.text;
         // After a match the text becomes the congratulation, which no longer equals the word, so
         // this block runs once per match. Setting flash to 0 also stops further typing.
         if (PauseMenuScript.ansflash == Rampwords.words1) {
@@ -40,11 +40,11 @@ public class Inputtext : MonoBehaviour {
             PauseMenuScript.showit = 0;
             PauseMenuScript.flash = 0;
             har.harm = 3;
-            ((Component)this).guiText.material.color = Color.yellow;
+            guiText.material.color = Color.yellow;
             // Screens wider than 1024 pixels get 56-point text and narrower ones get 24-point
             // text.
-            if (Screen.width > 1024) ((Component)this).guiText.fontSize = 56; else ((Component)this).guiText.fontSize = 24;
-            ((Component)this).guiText.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Great work!  You got the word ", PauseMenuScript.ansflash), ".");
+            if (Screen.width > 1024) guiText.fontSize = 56; else guiText.fontSize = 24;
+            guiText.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Great work!  You got the word ", PauseMenuScript.ansflash), ".");
             StartCoroutine_Auto(Savetime());
         }
     }
@@ -53,7 +53,7 @@ public class Inputtext : MonoBehaviour {
     }
     public virtual IEnumerator Wait() {
         yield return new WaitForSeconds((float)3);
-        ((Component)this).guiText.text = string.Empty;
+        guiText.text = string.Empty;
         PauseMenuScript.flashword = 1;
         PauseMenuScript.ansflash = string.Empty;
         // The 500 points are added only when the three-second message ends, not at the moment of

@@ -61,9 +61,9 @@ public class JoeCar : MonoBehaviour {
         // Start lowers the center of mass to -1, and Update overwrites this every frame with a
         // speed-based value.
         float centerHeight = -1;
-        Vector3 centerOfMass = ((Component)this).rigidbody.centerOfMass;
+        Vector3 centerOfMass = rigidbody.centerOfMass;
         centerOfMass.y = centerHeight;
-        ((Component)this).rigidbody.centerOfMass = centerOfMass;
+        rigidbody.centerOfMass = centerOfMass;
     }
     /// <summary>
     /// The needle is reset to identity, turned to a fixed base pose, then swung back by
@@ -71,18 +71,18 @@ public class JoeCar : MonoBehaviour {
     /// negative RPM clamps to 0.
     /// </summary>
     public virtual void Update() {
-        ((Component)Tacho_meter).transform.localRotation = Quaternion.identity;
-        ((Component)Tacho_meter).transform.Rotate((float)320, (float)245, (float)0);
-        ((Component)Tacho_meter).transform.Rotate(-Mathf.Clamp(EngineRPM / 10, (float)0, (float)220), (float)0, (float)0);
+        Tacho_meter.transform.localRotation = Quaternion.identity;
+        Tacho_meter.transform.Rotate((float)320, (float)245, (float)0);
+        Tacho_meter.transform.Rotate(-Mathf.Clamp(EngineRPM / 10, (float)0, (float)220), (float)0, (float)0);
         // The center of mass drops as speed rises, using 0.3 + speed/35 clamped to 0.02..1.2. At
         // 14 units/s the y offset is -0.7, and from 31.5 units/s up it stays at -1.2. Drag
         // likewise grows as speed/125.
-        mass_center = Mathf.Clamp(0.3f + ((Component)this).rigidbody.velocity.magnitude / 35, 0.02f, 1.2f);
+        mass_center = Mathf.Clamp(0.3f + rigidbody.velocity.magnitude / 35, 0.02f, 1.2f);
         float centerHeight = -mass_center;
-        Vector3 centerOfMass = ((Component)this).rigidbody.centerOfMass;
+        Vector3 centerOfMass = rigidbody.centerOfMass;
         centerOfMass.y = centerHeight;
-        ((Component)this).rigidbody.centerOfMass = centerOfMass;
-        ((Component)this).rigidbody.drag = ((Component)this).rigidbody.velocity.magnitude / 125;
+        rigidbody.centerOfMass = centerOfMass;
+        rigidbody.drag = rigidbody.velocity.magnitude / 125;
         // This averages the rear wheel rpm and multiplies by the current gear ratio. For wheels at
         // 300 and 340 rpm in a gear of 4.3, that gives 320*4.3 = 1376; wheels spinning backward
         // give a negative value.
@@ -90,28 +90,28 @@ public class JoeCar : MonoBehaviour {
         // Shifting happens before torque is applied, so this frame's torque already uses the new
         // gear.
         ShiftGears();
-        ((Component)this).audio.pitch = Mathf.Abs(EngineRPM / MaxEngineRPM) + 0.75f;
+        audio.pitch = Mathf.Abs(EngineRPM / MaxEngineRPM) + 0.75f;
         // Pitch is |EngineRPM|/MaxEngineRPM + 0.75, for example 1500/3000 + 0.75 = 1.25. It is
         // capped here at 2, which the default settings reach from 3750 RPM.
-        if (!(((Component)this).audio.pitch <= 2)) ((Component)this).audio.pitch = 2;
+        if (!(audio.pitch <= 2)) audio.pitch = 2;
         // Wheel torque is EngineTorque divided by the ratio and scaled by the axis. With 250 and a
         // ratio of 2.5, full throttle gives 100, and a negative axis drives backward.
         BackLeftWheel.motorTorque = EngineTorque / GearRatio[CurrentGear] * Input.GetAxis("Vertical");
         BackRightWheel.motorTorque = EngineTorque / GearRatio[CurrentGear] * Input.GetAxis("Vertical");
         // Steering shrinks with speed: 45 degrees times the axis, divided by speed/15 clamped to
         // 1..20. Full lock is 45 degrees up to 15 units/s and halves to 22.5 at 30 units/s.
-        FrontLeftWheel.steerAngle = 45 * Input.GetAxis("Horizontal") / Mathf.Clamp(((Component)this).rigidbody.velocity.magnitude / 15, (float)1, (float)20);
-        FrontRightWheel.steerAngle = 45 * Input.GetAxis("Horizontal") / Mathf.Clamp(((Component)this).rigidbody.velocity.magnitude / 15, (float)1, (float)20);
+        FrontLeftWheel.steerAngle = 45 * Input.GetAxis("Horizontal") / Mathf.Clamp(rigidbody.velocity.magnitude / 15, (float)1, (float)20);
+        FrontRightWheel.steerAngle = 45 * Input.GetAxis("Horizontal") / Mathf.Clamp(rigidbody.velocity.magnitude / 15, (float)1, (float)20);
         // The flag is raised by the height check further down, so the move happens one frame after
         // the car leaves the band. Velocity is kept.
         if (PauseMenuScript.movevehicle == 1) {
-            ((Component)this).transform.position = new Vector3((float)994, 92.29f, (float)935);
+            transform.position = new Vector3((float)994, 92.29f, (float)935);
             Score.score = Score.score - 1000;
             PauseMenuScript.movevehicle = 0;
         }
         // The allowed height is 85 to 140 inclusive, and leaving it on either side requests the
         // move.
-        if (((Component)this).transform.position.y < 85 || !(((Component)this).transform.position.y <= 140)) PauseMenuScript.movevehicle = 1;
+        if (transform.position.y < 85 || !(transform.position.y <= 140)) PauseMenuScript.movevehicle = 1;
         Check_If_Car_Is_Flipped();
     }
     public virtual void ShiftGears() {
@@ -146,7 +146,7 @@ public class JoeCar : MonoBehaviour {
         // A local z roll strictly between 80 and 280 degrees counts as flipped. It must last
         // longer than resetTime (4 s by default) without a break, because any frame outside that
         // range zeroes the timer.
-        if (((Component)this).transform.localEulerAngles.z > 80 && ((Component)this).transform.localEulerAngles.z < 280) {
+        if (transform.localEulerAngles.z > 80 && transform.localEulerAngles.z < 280) {
             resetTimer += Time.deltaTime;
         } else {
             resetTimer = 0;
@@ -158,13 +158,13 @@ public class JoeCar : MonoBehaviour {
     /// linear and angular velocity before restarting the timer.
     /// </summary>
     public virtual void FlipCar() {
-        ((Component)this).transform.rotation = Quaternion.LookRotation(((Component)this).transform.forward);
-        ((Component)this).transform.position += Vector3.up * 0.7f;
-        ((Component)this).rigidbody.velocity = Vector3.zero;
-        ((Component)this).rigidbody.angularVelocity = Vector3.zero;
+        transform.rotation = Quaternion.LookRotation(transform.forward);
+        transform.position += Vector3.up * 0.7f;
+        rigidbody.velocity = Vector3.zero;
+        rigidbody.angularVelocity = Vector3.zero;
         resetTimer = 0;
     }
     public virtual void Main() {
-        sound = (SoundController)((Component)this).transform.GetComponent(typeof(SoundController));
+        sound = (SoundController)transform.GetComponent(typeof(SoundController));
     }
 }

@@ -26,37 +26,37 @@ public class Makewall : MonoBehaviour
 
         if (Tables.hope == 1)
         {
-            ((Component)this).renderer.material.color = Color.green;
+            renderer.material.color = Color.green;
         }
 
         if (Tables.hope == 2)
         {
-            ((Component)this).renderer.material.color = Color.red;
+            renderer.material.color = Color.red;
         }
 
         if (Tables.hope == 3)
         {
-            ((Component)this).renderer.material.color = Color.blue;
+            renderer.material.color = Color.blue;
         }
 
         if (Tables.hope == 4)
         {
-            ((Component)this).renderer.material.color = Color.yellow;
+            renderer.material.color = Color.yellow;
         }
 
         if (Tables.hope == 5)
         {
-            ((Component)this).renderer.material.color = Color.cyan;
+            renderer.material.color = Color.cyan;
         }
 
         if (Tables.hope == 6)
         {
-            ((Component)this).renderer.material.color = new Color(1f, 0.5f, 0f);
+            renderer.material.color = new Color(1f, 0.5f, 0f);
         }
 
         if (Tables.hope == 7)
         {
-            ((Component)this).renderer.material.color = new Color(0.3f, 0f, 1f);
+            renderer.material.color = new Color(0.3f, 0f, 1f);
         }
     }
 
@@ -81,7 +81,7 @@ public class Makewall : MonoBehaviour
                             // 890 to 892 and y from 144 to 145. Zero or negative counts build
                             // nothing.
                             Transform wall = (Transform)UnityEngine.Object.Instantiate(sphere, new Vector3(column, row, 0f), Quaternion.identity);
-                            ((Component)wall).transform.position = new Vector3((float)column + 890f, (float)row + 144f, 1100f);
+                            wall.transform.position = new Vector3((float)column + 890f, (float)row + 144f, 1100f);
                         }
                         while (++column < columns);
                     }

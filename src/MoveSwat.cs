@@ -13,8 +13,8 @@ public class MoveSwat : MonoBehaviour
     {
         if (Tables.moveSwat == 1)
         {
-            ((Component)this).transform.position = new Vector3(883.8043f, 132.3633f, 1089.2f);
-            ((Component)this).transform.rotation = Quaternion.Euler(359.7632f, 270f, 358.5035f);
+            transform.position = new Vector3(883.8043f, 132.3633f, 1089.2f);
+            transform.rotation = Quaternion.Euler(359.7632f, 270f, 358.5035f);
             Tables.moveSwat = 0;
         }
     }

@@ -16,17 +16,17 @@ public class Movespider : MonoBehaviour
         {
             if (PauseMenuScript.counttrig == 6)
             {
-                ((Component)this).transform.position = new Vector3(997f, 91.85f, 1197f);
+                transform.position = new Vector3(997f, 91.85f, 1197f);
             }
 
             if (PauseMenuScript.counttrig == 7)
             {
-                ((Component)this).transform.position = new Vector3(1226f, 91.7f, 977.1229f);
+                transform.position = new Vector3(1226f, 91.7f, 977.1229f);
             }
 
             if (PauseMenuScript.counttrig == 8)
             {
-                ((Component)this).transform.position = new Vector3(1121f, 91.7859f, 1059.907f);
+                transform.position = new Vector3(1121f, 91.7859f, 1059.907f);
                 // After the third point, counttrig goes back to 5.
                 PauseMenuScript.counttrig = 5;
             }

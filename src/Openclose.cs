@@ -16,14 +16,14 @@ public class Openclose : MonoBehaviour
         {
             // smoothSphereCollisions is set by name through the Boo runtime rather than as a typed
             // property.
-            RuntimeServices.SetProperty(((Component)this).collider, "smoothSphereCollisions", false);
-            ((Component)this).collider.isTrigger = true;
+            RuntimeServices.SetProperty(collider, "smoothSphereCollisions", false);
+            collider.isTrigger = true;
         }
 
         if (PauseMenuScript.trans == 2)
         {
-            RuntimeServices.SetProperty(((Component)this).collider, "smoothSphereCollisions", true);
-            ((Component)this).collider.isTrigger = false;
+            RuntimeServices.SetProperty(collider, "smoothSphereCollisions", true);
+            collider.isTrigger = false;
             PauseMenuScript.trans = 0;
         }
     }

@@ -35,26 +35,26 @@ public class OrbitCam : MonoBehaviour
                 // The Slerp factor is deltaTime times damping. At 60 frames per second and damping
                 // 6, the camera covers a tenth of the remaining turn each frame. The direction is
                 // taken from the position before this frame's move.
-                Quaternion targetRotation = Quaternion.LookRotation(target.position - ((Component)this).transform.position);
-                ((Component)this).transform.rotation = Quaternion.Slerp(((Component)this).transform.rotation, targetRotation, Time.deltaTime * damping);
+                Quaternion targetRotation = Quaternion.LookRotation(target.position - transform.position);
+                transform.rotation = Quaternion.Slerp(transform.rotation, targetRotation, Time.deltaTime * damping);
             }
             else
             {
-                ((Component)this).transform.LookAt(target);
+                transform.LookAt(target);
             }
 
             float height = target.position.y + 90f;
-            Vector3 heightPosition = ((Component)this).transform.position;
+            Vector3 heightPosition = transform.position;
             heightPosition.y = height;
-            ((Component)this).transform.position = heightPosition;
+            transform.position = heightPosition;
             float targetX = target.position.x;
-            Vector3 xPosition = ((Component)this).transform.position;
+            Vector3 xPosition = transform.position;
             xPosition.x = targetX;
-            ((Component)this).transform.position = xPosition;
+            transform.position = xPosition;
             float targetZ = target.position.z;
-            Vector3 zPosition = ((Component)this).transform.position;
+            Vector3 zPosition = transform.position;
             zPosition.z = targetZ;
-            ((Component)this).transform.position = zPosition;
+            transform.position = zPosition;
         }
     }
 
@@ -62,9 +62,9 @@ public class OrbitCam : MonoBehaviour
     {
         // Freezing rotation stops physics from turning the camera against the rotation set in
         // LateUpdate.
-        if ((bool)((Component)this).rigidbody)
+        if ((bool)rigidbody)
         {
-            ((Component)this).rigidbody.freezeRotation = true;
+            rigidbody.freezeRotation = true;
         }
     }
 

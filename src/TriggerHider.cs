@@ -9,8 +9,8 @@ using Boo.Lang.Runtime;
 public class TriggerHider : MonoBehaviour {
     public virtual void Update() {
         if (PauseMenuScript.counttrig == 1) {
-            ((Component)this).renderer.enabled = false;
-            ((Component)this).collider.isTrigger = true;
+            renderer.enabled = false;
+            collider.isTrigger = true;
         }
     }
 }

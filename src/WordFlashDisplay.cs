@@ -20,10 +20,10 @@ public class WordFlashDisplay : MonoBehaviour {
                 // seeit is cleared first so the button disappears on later OnGUI calls and the
                 // word cannot be restarted while it is showing.
                 Entrancemess.seeit = 0;
-                ((Component)this).guiText.text = string.Empty;
-                ((Component)this).guiText.fontSize = 56;
-                ((Component)this).guiText.material.color = Color.white;
-                ((Component)this).guiText.text = Rampwords.words1;
+                guiText.text = string.Empty;
+                guiText.fontSize = 56;
+                guiText.material.color = Color.white;
+                guiText.text = Rampwords.words1;
                 StartCoroutine_Auto(Flashit());
             }
         }
@@ -36,7 +36,7 @@ public class WordFlashDisplay : MonoBehaviour {
     }
     public virtual IEnumerator Waitfor() {
         yield return new WaitForSeconds((float)3);
-        ((Component)this).guiText.text = string.Empty;
+        guiText.text = string.Empty;
         Entrancemess.seeit = 1;
     }
 }
