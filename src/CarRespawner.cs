@@ -16,76 +16,76 @@ public class CarRespawner : MonoBehaviour {
     /// drag 1.
     /// </summary>
     public virtual void Start() {
-        transform.position = new Vector3((float)1038.67d, (float)91.9478d, (float)989.3008d);
-        transform.Rotate((float)2.45906d, (float)92.10892d, (float)0);
+        transform.position = new Vector3(1038.67f, 91.9478f, 989.3008f);
+        transform.Rotate(2.45906f, 92.10892f, 0);
         ((Car)GetComponent(typeof(Car))).enabled = false;
-        rigidbody.drag = (float)1;
+        rigidbody.drag = 1;
     }
     public virtual void Update() {
         // The heading is set, not added to the current orientation, so each hit leaves the car
         // facing the same way. Velocity is left as it was.
         if (PauseMenuScript.spidertrig == 2) {
-            transform.position = new Vector3((float)1038.67d, (float)91.9478d, (float)989.3008d);
-            transform.rotation = Quaternion.Euler((float)2.45906d, (float)180, (float)0.534839d);
+            transform.position = new Vector3(1038.67f, 91.9478f, 989.3008f);
+            transform.rotation = Quaternion.Euler(2.45906f, 180, 0.534839f);
             Score.score = Score.score + 2000;
             // Moving spidertrig off 2 stops this branch from repeating on the next frame.
             PauseMenuScript.spidertrig = 1;
         }
         if (PauseMenuScript.linda == 1) {
             ((Car)GetComponent(typeof(Car))).enabled = false;
-            rigidbody.drag = (float)1;
+            rigidbody.drag = 1;
         }
         if (PauseMenuScript.linda == 2) {
             ((Car)GetComponent(typeof(Car))).enabled = false;
-            rigidbody.drag = (float)1;
+            rigidbody.drag = 1;
         }
         // Only linda 3 enables this car, with drag 0. Every other value from 1 to 12 parks it, and
         // values outside that range keep the last state.
         if (PauseMenuScript.linda == 3) {
             ((Car)GetComponent(typeof(Car))).enabled = true;
-            rigidbody.drag = (float)0;
+            rigidbody.drag = 0;
         }
         if (PauseMenuScript.linda == 4) {
             ((Car)GetComponent(typeof(Car))).enabled = false;
-            rigidbody.drag = (float)1;
+            rigidbody.drag = 1;
         }
         if (PauseMenuScript.linda == 5) {
             ((Car)GetComponent(typeof(Car))).enabled = false;
-            rigidbody.drag = (float)1;
+            rigidbody.drag = 1;
         }
         if (PauseMenuScript.linda == 6) {
             ((Car)GetComponent(typeof(Car))).enabled = false;
-            rigidbody.drag = (float)1;
+            rigidbody.drag = 1;
         }
         if (PauseMenuScript.linda == 7) {
             ((Car)GetComponent(typeof(Car))).enabled = false;
-            rigidbody.drag = (float)1;
+            rigidbody.drag = 1;
         }
         if (PauseMenuScript.linda == 8) {
             ((Car)GetComponent(typeof(Car))).enabled = false;
-            rigidbody.drag = (float)1;
+            rigidbody.drag = 1;
         }
         if (PauseMenuScript.linda == 9) {
             ((Car)GetComponent(typeof(Car))).enabled = false;
-            rigidbody.drag = (float)1;
+            rigidbody.drag = 1;
         }
         if (PauseMenuScript.linda == 10) {
             ((Car)GetComponent(typeof(Car))).enabled = false;
-            rigidbody.drag = (float)1;
+            rigidbody.drag = 1;
         }
         if (PauseMenuScript.linda == 11) {
             ((Car)GetComponent(typeof(Car))).enabled = false;
-            rigidbody.drag = (float)1;
+            rigidbody.drag = 1;
         }
         if (PauseMenuScript.linda == 12) {
             ((Car)GetComponent(typeof(Car))).enabled = false;
-            rigidbody.drag = (float)1;
+            rigidbody.drag = 1;
         }
         // This reset also sets the starting heading, so repeated resets face the same way, and it
         // clears reset so the move happens once.
         if (PauseMenuScript.reset == 1 && PauseMenuScript.bryce == 3) {
-            transform.position = new Vector3((float)1038.67d, (float)91.9478d, (float)989.3008d);
-            transform.rotation = Quaternion.Euler((float)2.45906d, (float)92.10892d, (float)0);
+            transform.position = new Vector3(1038.67f, 91.9478f, 989.3008f);
+            transform.rotation = Quaternion.Euler(2.45906f, 92.10892f, 0);
             PauseMenuScript.reset = 0;
         }
     }

@@ -18,65 +18,65 @@ public class CarStateController : MonoBehaviour {
     /// </summary>
     public virtual void Start() {
         ((Car)GetComponent(typeof(Car))).enabled = false;
-        rigidbody.drag = (float)1;
+        rigidbody.drag = 1;
     }
     public virtual void Update() {
         // Every value from 1 to 12 except 4 parks the car. A value outside 1 to 12 matches no
         // branch, so whatever state was last set persists.
         if (PauseMenuScript.linda == 1) {
             ((Car)GetComponent(typeof(Car))).enabled = false;
-            rigidbody.drag = (float)1;
+            rigidbody.drag = 1;
         }
         if (PauseMenuScript.linda == 2) {
             ((Car)GetComponent(typeof(Car))).enabled = false;
-            rigidbody.drag = (float)1;
+            rigidbody.drag = 1;
         }
         if (PauseMenuScript.linda == 3) {
             ((Car)GetComponent(typeof(Car))).enabled = false;
-            rigidbody.drag = (float)1;
+            rigidbody.drag = 1;
         }
         // Only linda 4 enables this car, with drag 0 so its motion is not damped.
         if (PauseMenuScript.linda == 4) {
             ((Car)GetComponent(typeof(Car))).enabled = true;
-            rigidbody.drag = (float)0;
+            rigidbody.drag = 0;
         }
         if (PauseMenuScript.linda == 5) {
             ((Car)GetComponent(typeof(Car))).enabled = false;
-            rigidbody.drag = (float)1;
+            rigidbody.drag = 1;
         }
         if (PauseMenuScript.linda == 6) {
             ((Car)GetComponent(typeof(Car))).enabled = false;
-            rigidbody.drag = (float)1;
+            rigidbody.drag = 1;
         }
         if (PauseMenuScript.linda == 7) {
             ((Car)GetComponent(typeof(Car))).enabled = false;
-            rigidbody.drag = (float)1;
+            rigidbody.drag = 1;
         }
         if (PauseMenuScript.linda == 8) {
             ((Car)GetComponent(typeof(Car))).enabled = false;
-            rigidbody.drag = (float)1;
+            rigidbody.drag = 1;
         }
         if (PauseMenuScript.linda == 9) {
             ((Car)GetComponent(typeof(Car))).enabled = false;
-            rigidbody.drag = (float)1;
+            rigidbody.drag = 1;
         }
         if (PauseMenuScript.linda == 10) {
             ((Car)GetComponent(typeof(Car))).enabled = false;
-            rigidbody.drag = (float)1;
+            rigidbody.drag = 1;
         }
         if (PauseMenuScript.linda == 11) {
             ((Car)GetComponent(typeof(Car))).enabled = false;
-            rigidbody.drag = (float)1;
+            rigidbody.drag = 1;
         }
         if (PauseMenuScript.linda == 12) {
             ((Car)GetComponent(typeof(Car))).enabled = false;
-            rigidbody.drag = (float)1;
+            rigidbody.drag = 1;
         }
         // The reset applies only while bryce is 4. The target is an absolute world position, and
         // rotation and velocity are left unchanged, so any motion the car had carries on after the
         // move.
         if (PauseMenuScript.reset == 1 && PauseMenuScript.bryce == 4) {
-            transform.position = new Vector3((float)968, (float)92, (float)928.2599d);
+            transform.position = new Vector3(968, 92, 928.2599f);
             // Clearing the flag makes the move happen once per request instead of every frame.
             PauseMenuScript.reset = 0;
         }

@@ -52,7 +52,7 @@ public class Inputtext : MonoBehaviour {
         yield return StartCoroutine_Auto(Wait());
     }
     public virtual IEnumerator Wait() {
-        yield return new WaitForSeconds((float)3);
+        yield return new WaitForSeconds(3);
         guiText.text = string.Empty;
         PauseMenuScript.flashword = 1;
         PauseMenuScript.ansflash = string.Empty;

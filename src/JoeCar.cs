@@ -72,8 +72,8 @@ public class JoeCar : MonoBehaviour {
     /// </summary>
     public virtual void Update() {
         Tacho_meter.transform.localRotation = Quaternion.identity;
-        Tacho_meter.transform.Rotate((float)320, (float)245, (float)0);
-        Tacho_meter.transform.Rotate(-Mathf.Clamp(EngineRPM / 10, (float)0, (float)220), (float)0, (float)0);
+        Tacho_meter.transform.Rotate(320, 245, 0);
+        Tacho_meter.transform.Rotate(-Mathf.Clamp(EngineRPM / 10, 0, 220), 0, 0);
         // The center of mass drops as speed rises, using 0.3 + speed/35 clamped to 0.02..1.2. At
         // 14 units/s the y offset is -0.7, and from 31.5 units/s up it stays at -1.2. Drag
         // likewise grows as speed/125.
@@ -100,12 +100,12 @@ public class JoeCar : MonoBehaviour {
         BackRightWheel.motorTorque = EngineTorque / GearRatio[CurrentGear] * Input.GetAxis("Vertical");
         // Steering shrinks with speed: 45 degrees times the axis, divided by speed/15 clamped to
         // 1..20. Full lock is 45 degrees up to 15 units/s and halves to 22.5 at 30 units/s.
-        FrontLeftWheel.steerAngle = 45 * Input.GetAxis("Horizontal") / Mathf.Clamp(rigidbody.velocity.magnitude / 15, (float)1, (float)20);
-        FrontRightWheel.steerAngle = 45 * Input.GetAxis("Horizontal") / Mathf.Clamp(rigidbody.velocity.magnitude / 15, (float)1, (float)20);
+        FrontLeftWheel.steerAngle = 45 * Input.GetAxis("Horizontal") / Mathf.Clamp(rigidbody.velocity.magnitude / 15, 1, 20);
+        FrontRightWheel.steerAngle = 45 * Input.GetAxis("Horizontal") / Mathf.Clamp(rigidbody.velocity.magnitude / 15, 1, 20);
         // The flag is raised by the height check further down, so the move happens one frame after
         // the car leaves the band. Velocity is kept.
         if (PauseMenuScript.movevehicle == 1) {
-            transform.position = new Vector3((float)994, 92.29f, (float)935);
+            transform.position = new Vector3(994, 92.29f, 935);
             Score.score = Score.score - 1000;
             PauseMenuScript.movevehicle = 0;
         }

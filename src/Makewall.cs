@@ -81,7 +81,7 @@ public class Makewall : MonoBehaviour
                             // 890 to 892 and y from 144 to 145. Zero or negative counts build
                             // nothing.
                             Transform wall = (Transform)UnityEngine.Object.Instantiate(sphere, new Vector3(column, row, 0f), Quaternion.identity);
-                            wall.transform.position = new Vector3((float)column + 890f, (float)row + 144f, 1100f);
+                            wall.transform.position = new Vector3(column + 890f, row + 144f, 1100f);
                         }
                         while (++column < columns);
                     }

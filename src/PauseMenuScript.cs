@@ -80,10 +80,10 @@ public class PauseMenuScript : MonoBehaviour
 		GUI.skin = newSkin;
 		GUI.backgroundColor = Color.green;
 		GUI.color = Color.white;
-		if (GUI.Button (new Rect ((float)400, (float)10, (float)400, (float)20), "Click on a picture or button below to choose:")) {}
+		if (GUI.Button (new Rect (400, 10, 400, 20), "Click on a picture or button below to choose:")) {}
 		GUI.backgroundColor = Color.red;
 		GUI.color = Color.white;
-		if (GUI.Button (new Rect ((float)355, (float)50, (float)128, (float)64), Redcar)) {
+		if (GUI.Button (new Rect (355, 50, 128, 64), Redcar)) {
 			joe = 1;
 			linda = 1;
 			bryce = 1;
@@ -113,7 +113,7 @@ public class PauseMenuScript : MonoBehaviour
 		}
 		GUI.backgroundColor = Color.blue;
 		GUI.color = Color.white;
-		if (GUI.Button (new Rect ((float)355, (float)120, (float)128, (float)64), Bluecar)) {
+		if (GUI.Button (new Rect (355, 120, 128, 64), Bluecar)) {
 			joe = 2;
 			linda = 1;
 			bryce = 1;
@@ -143,7 +143,7 @@ public class PauseMenuScript : MonoBehaviour
 		}
 		GUI.backgroundColor = Color.black;
 		GUI.color = Color.white;
-		if (GUI.Button (new Rect ((float)355, (float)190, (float)128, (float)64), Blackcar)) {
+		if (GUI.Button (new Rect (355, 190, 128, 64), Blackcar)) {
 			joe = 3;
 			linda = 1;
 			bryce = 1;
@@ -173,7 +173,7 @@ public class PauseMenuScript : MonoBehaviour
 		}
 		GUI.backgroundColor = Color.green;
 		GUI.color = Color.white;
-		if (GUI.Button (new Rect ((float)355, (float)260, (float)128, (float)64), Greencar)) {
+		if (GUI.Button (new Rect (355, 260, 128, 64), Greencar)) {
 			joe = 4;
 			linda = 1;
 			bryce = 1;
@@ -203,7 +203,7 @@ public class PauseMenuScript : MonoBehaviour
 		}
 		GUI.backgroundColor = new Color (1, 0.5f, 0);
 		GUI.color = Color.white;
-		if (GUI.Button (new Rect ((float)355, (float)330, (float)128, (float)64), Orangecar)) {
+		if (GUI.Button (new Rect (355, 330, 128, 64), Orangecar)) {
 			joe = 5;
 			linda = 1;
 			bryce = 1;
@@ -233,7 +233,7 @@ public class PauseMenuScript : MonoBehaviour
 		}
 		GUI.backgroundColor = new Color (0.3f, 0, 1);
 		GUI.color = Color.white;
-		if (GUI.Button (new Rect ((float)355, (float)400, (float)128, (float)64), Violetcar)) {
+		if (GUI.Button (new Rect (355, 400, 128, 64), Violetcar)) {
 			joe = 6;
 			linda = 1;
 			bryce = 1;
@@ -263,7 +263,7 @@ public class PauseMenuScript : MonoBehaviour
 		}
 		GUI.backgroundColor = new Color (1, 0.5f, 0.5f);
 		GUI.color = Color.white;
-		if (GUI.Button (new Rect ((float)355, (float)470, (float)128, (float)64), Primercar)) {
+		if (GUI.Button (new Rect (355, 470, 128, 64), Primercar)) {
 			joe = 7;
 			linda = 1;
 			bryce = 1;
@@ -293,7 +293,7 @@ public class PauseMenuScript : MonoBehaviour
 		}
 		GUI.backgroundColor = Color.white;
 		GUI.color = Color.white;
-		if (GUI.Button (new Rect ((float)355, (float)540, (float)128, (float)64), Whitecar)) {
+		if (GUI.Button (new Rect (355, 540, 128, 64), Whitecar)) {
 			joe = 8;
 			linda = 1;
 			bryce = 1;
@@ -323,7 +323,7 @@ public class PauseMenuScript : MonoBehaviour
 		}
 		GUI.backgroundColor = Color.magenta;
 		GUI.color = Color.white;
-		if (GUI.Button (new Rect ((float)555, (float)50, (float)180, (float)40), "Ambulance")) {
+		if (GUI.Button (new Rect (555, 50, 180, 40), "Ambulance")) {
 			linda = 10;
 			camera1.enabled = false;
 			camera2.enabled = false;
@@ -354,7 +354,7 @@ public class PauseMenuScript : MonoBehaviour
 		}
 		GUI.backgroundColor = Color.red;
 		GUI.color = Color.white;
-		if (GUI.Button (new Rect ((float)750, (float)455, (float)180, (float)35), "Skateboard")) {
+		if (GUI.Button (new Rect (750, 455, 180, 35), "Skateboard")) {
 			linda = 11;
 			camera1.enabled = false;
 			camera2.enabled = false;
@@ -384,7 +384,7 @@ public class PauseMenuScript : MonoBehaviour
 		}
 		GUI.backgroundColor = new Color (1, 0.3f, 0);
 		GUI.color = Color.white;
-		if (GUI.Button (new Rect ((float)750, (float)400, (float)180, (float)35), "Stealth Car")) {
+		if (GUI.Button (new Rect (750, 400, 180, 35), "Stealth Car")) {
 			linda = 12;
 			camera1.enabled = false;
 			camera2.enabled = false;
@@ -414,7 +414,7 @@ public class PauseMenuScript : MonoBehaviour
 		}
 		GUI.backgroundColor = new Color (1, 0.5f, 0);
 		GUI.color = Color.white;
-		if (GUI.Button (new Rect ((float)555, (float)100, (float)180, (float)40), "BeachBug")) {
+		if (GUI.Button (new Rect (555, 100, 180, 40), "BeachBug")) {
 			linda = 2;
 			camera1.enabled = false;
 			camera2.enabled = true;
@@ -445,7 +445,7 @@ public class PauseMenuScript : MonoBehaviour
 		}
 		GUI.backgroundColor = Color.blue;
 		GUI.color = Color.white;
-		if (GUI.Button (new Rect ((float)555, (float)150, (float)180, (float)40), "Fcar")) {
+		if (GUI.Button (new Rect (555, 150, 180, 40), "Fcar")) {
 			linda = 4;
 			camera1.enabled = false;
 			camera2.enabled = false;
@@ -475,7 +475,7 @@ public class PauseMenuScript : MonoBehaviour
 		}
 		GUI.backgroundColor = Color.yellow;
 		GUI.color = Color.white;
-		if (GUI.Button (new Rect ((float)555, (float)210, (float)180, (float)40), "Lambo")) {
+		if (GUI.Button (new Rect (555, 210, 180, 40), "Lambo")) {
 			linda = 5;
 			camera1.enabled = false;
 			camera2.enabled = false;
@@ -506,7 +506,7 @@ public class PauseMenuScript : MonoBehaviour
 		if (textd == 1) {
 			GUI.backgroundColor = Color.magenta;
 			GUI.color = Color.white;
-			if (GUI.Button (new Rect ((float)750, (float)350, (float)180, (float)40), "Stop Flashword")) {
+			if (GUI.Button (new Rect (750, 350, 180, 40), "Stop Flashword")) {
 				Time.timeScale = 1;
 				joe = 0;
 				textd = 0;
@@ -520,7 +520,7 @@ public class PauseMenuScript : MonoBehaviour
 		}
 		GUI.backgroundColor = new Color (1, 0.5f, 0.5f);
 		GUI.color = Color.white;
-		if (GUI.Button (new Rect ((float)555, (float)280, (float)180, (float)40), "Monster")) {
+		if (GUI.Button (new Rect (555, 280, 180, 40), "Monster")) {
 			linda = 6;
 			camera1.enabled = false;
 			camera2.enabled = false;
@@ -550,7 +550,7 @@ public class PauseMenuScript : MonoBehaviour
 		}
 		GUI.backgroundColor = new Color (0.5f, 0.5f, 0.5f);
 		GUI.color = Color.white;
-		if (GUI.Button (new Rect ((float)555, (float)350, (float)180, (float)40), "Pickup")) {
+		if (GUI.Button (new Rect (555, 350, 180, 40), "Pickup")) {
 			linda = 7;
 			camera1.enabled = false;
 			camera2.enabled = false;
@@ -580,7 +580,7 @@ public class PauseMenuScript : MonoBehaviour
 		}
 		GUI.backgroundColor = new Color (0.5f, 1, 0.5f);
 		GUI.color = Color.white;
-		if (GUI.Button (new Rect ((float)555, (float)420, (float)180, (float)40), "Tractor")) {
+		if (GUI.Button (new Rect (555, 420, 180, 40), "Tractor")) {
 			linda = 8;
 			camera1.enabled = false;
 			camera2.enabled = false;
@@ -610,7 +610,7 @@ public class PauseMenuScript : MonoBehaviour
 		}
 		GUI.backgroundColor = Color.red;
 		GUI.color = Color.white;
-		if (GUI.Button (new Rect ((float)555, (float)490, (float)180, (float)40), "Maze Rover")) {
+		if (GUI.Button (new Rect (555, 490, 180, 40), "Maze Rover")) {
 			linda = 3;
 			camera1.enabled = false;
 			camera2.enabled = false;
@@ -647,7 +647,7 @@ public class PauseMenuScript : MonoBehaviour
 		}
 		GUI.backgroundColor = new Color (0, 0, 0);
 		GUI.color = Color.white;
-		if (GUI.Button (new Rect ((float)555, (float)560, (float)180, (float)40), "Pool Table Racer")) {
+		if (GUI.Button (new Rect (555, 560, 180, 40), "Pool Table Racer")) {
 			linda = 9;
 			camera1.enabled = false;
 			camera2.enabled = false;
@@ -684,7 +684,7 @@ public class PauseMenuScript : MonoBehaviour
 		if (bryce != 3 && bryce != 9) {
 			GUI.backgroundColor = Color.yellow;
 			GUI.color = Color.white;
-			if (GUI.Button (new Rect ((float)750, (float)500, (float)180, (float)35), "Text Driver")) {
+			if (GUI.Button (new Rect (750, 500, 180, 35), "Text Driver")) {
 				pooltable = 4;
 				Rampwords.showword = 1;
 				Tables.showans = 1;
@@ -707,7 +707,7 @@ public class PauseMenuScript : MonoBehaviour
 		if (bryce != 3 && bryce != 9) {
 			GUI.backgroundColor = Color.blue;
 			GUI.color = Color.white;
-			if (GUI.Button (new Rect ((float)750, (float)550, (float)180, (float)35), "Seek Driver")) {
+			if (GUI.Button (new Rect (750, 550, 180, 35), "Seek Driver")) {
 				pooltable = 4;
 				Rampwords.showword = 1;
 				Tables.showans = 1;
@@ -731,7 +731,7 @@ public class PauseMenuScript : MonoBehaviour
 		if (treas == 1) {
 			GUI.backgroundColor = Color.magenta;
 			GUI.color = Color.white;
-			if (GUI.Button (new Rect ((float)750, (float)350, (float)180, (float)40), "Stop Seek Driver")) {
+			if (GUI.Button (new Rect (750, 350, 180, 40), "Stop Seek Driver")) {
 				Time.timeScale = 1;
 				treas = 0;
 				jonda = 0;
@@ -741,7 +741,7 @@ public class PauseMenuScript : MonoBehaviour
 		}
 		GUI.backgroundColor = Color.magenta;
 		GUI.color = Color.white;
-		if (GUI.Button (new Rect ((float)750, (float)160, (float)180, (float)40), "Reset vehicle position.")) {
+		if (GUI.Button (new Rect (750, 160, 180, 40), "Reset vehicle position.")) {
 			Time.timeScale = 1;
 			Rampwords.showword = 1;
 			reset = 1;
@@ -769,7 +769,7 @@ public class PauseMenuScript : MonoBehaviour
 		if (bryce != 3 && bryce != 9 && bryce != 12) {
 			GUI.backgroundColor = Color.green;
 			GUI.color = Color.white;
-			if (GUI.Button (new Rect ((float)750, (float)230, (float)180, (float)40), "Credits")) {
+			if (GUI.Button (new Rect (750, 230, 180, 40), "Credits")) {
 				textd = 0;
 				splash1 = 1;
 				Rampwords.showword = 1;
@@ -791,7 +791,7 @@ public class PauseMenuScript : MonoBehaviour
 		if (bryce != 3 && bryce != 9 && bryce != 12) {
 			GUI.backgroundColor = Color.yellow;
 			GUI.color = Color.white;
-			if (GUI.Button (new Rect ((float)750, (float)300, (float)180, (float)40), "Hints")) {
+			if (GUI.Button (new Rect (750, 300, 180, 40), "Hints")) {
 				textd = 0;
 				paint = 1;
 				splash2 = 1;
@@ -813,7 +813,7 @@ public class PauseMenuScript : MonoBehaviour
 		}
 		GUI.backgroundColor = Color.red;
 		GUI.color = Color.white;
-		if (GUI.Button (new Rect ((float)155, (float)200, (float)180, (float)40), "Quit Program")) {
+		if (GUI.Button (new Rect (155, 200, 180, 40), "Quit Program")) {
 			Score.scorevar = Score.score;
 			PlayerPrefs.SetInt ("HiScore", Score.scorevar);
 			Application.Quit ();

@@ -16,7 +16,7 @@ public class WordFlashDisplay : MonoBehaviour {
         if (Entrancemess.seeit == 1) {
             GUI.backgroundColor = Color.cyan;
             GUI.color = Color.white;
-            if (GUI.Button(new Rect((float)800, (float)220, (float)180, (float)40), "Show It Again")) {
+            if (GUI.Button(new Rect(800, 220, 180, 40), "Show It Again")) {
                 // seeit is cleared first so the button disappears on later OnGUI calls and the
                 // word cannot be restarted while it is showing.
                 Entrancemess.seeit = 0;
@@ -35,7 +35,7 @@ public class WordFlashDisplay : MonoBehaviour {
         yield return StartCoroutine_Auto(Waitfor());
     }
     public virtual IEnumerator Waitfor() {
-        yield return new WaitForSeconds((float)3);
+        yield return new WaitForSeconds(3);
         guiText.text = string.Empty;
         Entrancemess.seeit = 1;
     }
