@@ -1028,13 +1028,13 @@ public class Dictionary : MonoBehaviour
             int index = 1;
             while (index <= 4)
             {
-                if (RuntimeServices.EqualityOperator((object)Tables.bill, (object)wordnum[index]))
+                if (RuntimeServices.EqualityOperator(Tables.bill, wordnum[index]))
                     Tables.fred = checked(Tables.fred+1);
                 checked { ++index; }
             }
             if (Tables.fred == 0)
             {
-                wordnum[Tables.myCounter] = (object)Tables.bill;
+                wordnum[Tables.myCounter] = Tables.bill;
                 Tables.myCounter = checked(Tables.myCounter+1);
             }
         }

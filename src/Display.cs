@@ -29,7 +29,7 @@ public class Display : MonoBehaviour
 		{
 			guiText.pixelOffset = new Vector2(340f, 300f);
 			guiText.material.color = Color.red;
-			guiText.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Make the vehicle push the orange ball to the correct answer. \n Count the objects:  ", (object)Tables.mult3), " groups of  "), (object)Tables.mult4), ".");
+			guiText.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Make the vehicle push the orange ball to the correct answer. \n Count the objects:  ", Tables.mult3), " groups of  "), Tables.mult4), ".");
 		}
 		if (PauseMenuScript.rampword == 2 || PauseMenuScript.rampword == 5)
 		{

@@ -28,7 +28,7 @@ public class OrbitCam : MonoBehaviour
 
     public virtual void LateUpdate()
     {
-        if ((bool)target)
+        if (target)
         {
             if (smooth)
             {
@@ -62,7 +62,7 @@ public class OrbitCam : MonoBehaviour
     {
         // Freezing rotation stops physics from turning the camera against the rotation set in
         // LateUpdate.
-        if ((bool)rigidbody)
+        if (rigidbody)
         {
             rigidbody.freezeRotation = true;
         }
