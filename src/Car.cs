@@ -43,9 +43,8 @@ public class Car : MonoBehaviour {
 	//Car Controls --------------------
 	public virtual void Start () {
 		
-		int aux=-1;
 		Vector3 COM = rigidbody.centerOfMass;
-		COM.y = aux;
+		COM.y = -1;
 		rigidbody.centerOfMass = COM;
 		
 		//TURN CAMERAS OFF
@@ -97,9 +96,8 @@ public class Car : MonoBehaviour {
 		// The centre of mass drops with speed: 0 m/s gives -0.3, 17.5 m/s gives -0.8, and 31.5 m/s
 		// or more caps at -1.2.
 		mass_center = Mathf.Clamp((0.3f + rigidbody.velocity.magnitude/35), 0.02f, 1.2f);
-		float Y = -mass_center;
 		Vector3 COM= rigidbody.centerOfMass;
-		COM.y = Y;
+		COM.y = -mass_center;
 		rigidbody.centerOfMass = COM;
 		
 		//Driftness

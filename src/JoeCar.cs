@@ -60,9 +60,8 @@ public class JoeCar : MonoBehaviour {
     public virtual void Start() {
         // Start lowers the center of mass to -1, and Update overwrites this every frame with a
         // speed-based value.
-        float centerHeight = -1;
         Vector3 centerOfMass = rigidbody.centerOfMass;
-        centerOfMass.y = centerHeight;
+        centerOfMass.y = -1;
         rigidbody.centerOfMass = centerOfMass;
     }
     /// <summary>
@@ -78,9 +77,8 @@ public class JoeCar : MonoBehaviour {
         // 14 units/s the y offset is -0.7, and from 31.5 units/s up it stays at -1.2. Drag
         // likewise grows as speed/125.
         mass_center = Mathf.Clamp(0.3f + rigidbody.velocity.magnitude / 35, 0.02f, 1.2f);
-        float centerHeight = -mass_center;
         Vector3 centerOfMass = rigidbody.centerOfMass;
-        centerOfMass.y = centerHeight;
+        centerOfMass.y = -mass_center;
         rigidbody.centerOfMass = centerOfMass;
         rigidbody.drag = rigidbody.velocity.magnitude / 125;
         // This averages the rear wheel rpm and multiplies by the current gear ratio. For wheels at
@@ -115,7 +113,7 @@ public class JoeCar : MonoBehaviour {
         Check_If_Car_Is_Flipped();
     }
     public virtual void ShiftGears() {
-        int AppropriateGear = default(int);
+        int AppropriateGear;
         // The car upshifts once RPM reaches MaxEngineRPM, taking the lowest gear whose ratio keeps
         // the left rear wheel below the limit. If no gear qualifies, the current gear is kept.
         if (!(EngineRPM < MaxEngineRPM)) {

@@ -43,17 +43,14 @@ public class OrbitCam : MonoBehaviour
                 transform.LookAt(target);
             }
 
-            float height = target.position.y + 90f;
             Vector3 heightPosition = transform.position;
-            heightPosition.y = height;
+            heightPosition.y = target.position.y + 90f;
             transform.position = heightPosition;
-            float targetX = target.position.x;
             Vector3 xPosition = transform.position;
-            xPosition.x = targetX;
+            xPosition.x = target.position.x;
             transform.position = xPosition;
-            float targetZ = target.position.z;
             Vector3 zPosition = transform.position;
-            zPosition.z = targetZ;
+            zPosition.z = target.position.z;
             transform.position = zPosition;
         }
     }

@@ -825,8 +825,7 @@ public class PauseMenuScript : MonoBehaviour
 		if (textd == 1) {
 			flashword = 1;
 		}
-		UnityEngine.Component component = (UnityEngine.Component)(GetComponent ("PauseMenuScript"));
-		RuntimeServices.SetProperty (component, "enabled", false);
+		RuntimeServices.SetProperty (GetComponent ("PauseMenuScript"), "enabled", false);
 	}
 	
 	public virtual void  Main ()

@@ -1500,8 +1500,7 @@ public class Rampwords : MonoBehaviour {
         if (PauseMenuScript.rampword == 2) {
             GUI.skin = newSkin;
             GetComponent<GUIText>().material.color = Color.cyan;
-            string replace = "___";
-            string blankedSentence = Regex.Replace(this.sentences[numword], "\\b" + Regex.Escape(this.words[numword].Trim()) + "\\b", replace, RegexOptions.IgnoreCase);
+            string blankedSentence = Regex.Replace(this.sentences[numword], "\\b" + Regex.Escape(this.words[numword].Trim()) + "\\b", "___", RegexOptions.IgnoreCase);
             if (Screen.width > 1024) {
                 GetComponent<GUIText>().fontSize = 30;
             } else {
@@ -1567,8 +1566,7 @@ public class Rampwords : MonoBehaviour {
             i += 1;
         }
         System.Array.Sort(aryText);
-        string[] sortedLetters = (this.aryText);
-        NewName = string.Join(string.Empty, sortedLetters);
+        NewName = string.Join(string.Empty, aryText);
     }
     
 }
