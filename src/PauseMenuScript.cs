@@ -72,7 +72,7 @@ public class PauseMenuScript : MonoBehaviour
 		camera11.enabled = false;
 		camera12.enabled = false;
 		camera13.enabled = false;
-		getProduct ();
+		closeMenu ();
 	}
 	
 	public virtual void  OnGUI ()
@@ -109,7 +109,7 @@ public class PauseMenuScript : MonoBehaviour
 			Time.timeScale = 1;
 			jonda = 0;
 			erase = 2;
-			getProduct ();
+			closeMenu ();
 		}
 		GUI.backgroundColor = Color.blue;
 		GUI.color = Color.white;
@@ -139,7 +139,7 @@ public class PauseMenuScript : MonoBehaviour
 			Time.timeScale = 1;
 			jonda = 0;
 			erase = 2;
-			getProduct ();
+			closeMenu ();
 		}
 		GUI.backgroundColor = Color.black;
 		GUI.color = Color.white;
@@ -169,7 +169,7 @@ public class PauseMenuScript : MonoBehaviour
 			Time.timeScale = 1;
 			jonda = 0;
 			erase = 2;
-			getProduct ();
+			closeMenu ();
 		}
 		GUI.backgroundColor = Color.green;
 		GUI.color = Color.white;
@@ -199,7 +199,7 @@ public class PauseMenuScript : MonoBehaviour
 			Time.timeScale = 1;
 			jonda = 0;
 			erase = 2;
-			getProduct ();
+			closeMenu ();
 		}
 		GUI.backgroundColor = new Color (1, 0.5f, 0);
 		GUI.color = Color.white;
@@ -229,7 +229,7 @@ public class PauseMenuScript : MonoBehaviour
 			Time.timeScale = 1;
 			jonda = 0;
 			erase = 2;
-			getProduct ();
+			closeMenu ();
 		}
 		GUI.backgroundColor = new Color (0.3f, 0, 1);
 		GUI.color = Color.white;
@@ -259,7 +259,7 @@ public class PauseMenuScript : MonoBehaviour
 			Time.timeScale = 1;
 			jonda = 0;
 			erase = 2;
-			getProduct ();
+			closeMenu ();
 		}
 		GUI.backgroundColor = new Color (1, 0.5f, 0.5f);
 		GUI.color = Color.white;
@@ -289,7 +289,7 @@ public class PauseMenuScript : MonoBehaviour
 			Time.timeScale = 1;
 			jonda = 0;
 			erase = 2;
-			getProduct ();
+			closeMenu ();
 		}
 		GUI.backgroundColor = Color.white;
 		GUI.color = Color.white;
@@ -319,7 +319,7 @@ public class PauseMenuScript : MonoBehaviour
 			Time.timeScale = 1;
 			jonda = 0;
 			erase = 2;
-			getProduct ();
+			closeMenu ();
 		}
 		GUI.backgroundColor = Color.magenta;
 		GUI.color = Color.white;
@@ -350,7 +350,7 @@ public class PauseMenuScript : MonoBehaviour
 			jonda = 0;
 			erase = 2;
 			siren.klop = 1;
-			getProduct ();
+			closeMenu ();
 		}
 		GUI.backgroundColor = Color.red;
 		GUI.color = Color.white;
@@ -380,7 +380,7 @@ public class PauseMenuScript : MonoBehaviour
 			joe = 0;
 			jonda = 0;
 			erase = 2;
-			getProduct ();
+			closeMenu ();
 		}
 		GUI.backgroundColor = new Color (1, 0.3f, 0);
 		GUI.color = Color.white;
@@ -410,7 +410,7 @@ public class PauseMenuScript : MonoBehaviour
 			joe = 0;
 			jonda = 0;
 			erase = 2;
-			getProduct ();
+			closeMenu ();
 		}
 		GUI.backgroundColor = new Color (1, 0.5f, 0);
 		GUI.color = Color.white;
@@ -441,7 +441,7 @@ public class PauseMenuScript : MonoBehaviour
 			joe = 0;
 			jonda = 0;
 			erase = 2;
-			getProduct ();
+			closeMenu ();
 		}
 		GUI.backgroundColor = Color.blue;
 		GUI.color = Color.white;
@@ -471,7 +471,7 @@ public class PauseMenuScript : MonoBehaviour
 			joe = 0;
 			jonda = 0;
 			erase = 2;
-			getProduct ();
+			closeMenu ();
 		}
 		GUI.backgroundColor = Color.yellow;
 		GUI.color = Color.white;
@@ -501,7 +501,7 @@ public class PauseMenuScript : MonoBehaviour
 			joe = 0;
 			jonda = 0;
 			erase = 2;
-			getProduct ();
+			closeMenu ();
 		}
 		if (textd == 1) {
 			GUI.backgroundColor = Color.magenta;
@@ -515,7 +515,7 @@ public class PauseMenuScript : MonoBehaviour
 				showit = 0;
 				Entrancemess.seeit = 0;
 				jonda = 0;
-				getProduct ();
+				closeMenu ();
 			}
 		}
 		GUI.backgroundColor = new Color (1, 0.5f, 0.5f);
@@ -546,7 +546,7 @@ public class PauseMenuScript : MonoBehaviour
 			joe = 0;
 			jonda = 0;
 			erase = 2;
-			getProduct ();
+			closeMenu ();
 		}
 		GUI.backgroundColor = new Color (0.5f, 0.5f, 0.5f);
 		GUI.color = Color.white;
@@ -576,7 +576,7 @@ public class PauseMenuScript : MonoBehaviour
 			joe = 0;
 			jonda = 0;
 			erase = 2;
-			getProduct ();
+			closeMenu ();
 		}
 		GUI.backgroundColor = new Color (0.5f, 1, 0.5f);
 		GUI.color = Color.white;
@@ -606,7 +606,7 @@ public class PauseMenuScript : MonoBehaviour
 			joe = 0;
 			jonda = 0;
 			erase = 2;
-			getProduct ();
+			closeMenu ();
 		}
 		GUI.backgroundColor = Color.red;
 		GUI.color = Color.white;
@@ -643,7 +643,7 @@ public class PauseMenuScript : MonoBehaviour
 			Entrancemess.seeit = 0;
 			treas = 0;
 			textd = 0;
-			getProduct ();
+			closeMenu ();
 		}
 		GUI.backgroundColor = new Color (0, 0, 0);
 		GUI.color = Color.white;
@@ -679,7 +679,7 @@ public class PauseMenuScript : MonoBehaviour
 			Entrancemess.seeit = 0;
 			treas = 0;
 			textd = 0;
-			getProduct ();
+			closeMenu ();
 		}
 		if (bryce != 3 && bryce != 9) {
 			GUI.backgroundColor = Color.yellow;
@@ -701,7 +701,7 @@ public class PauseMenuScript : MonoBehaviour
 				Entrancemess.seeit = 0;
 				treas = 0;
 				textd = 1;
-				getProduct ();
+				closeMenu ();
 			}
 		}
 		if (bryce != 3 && bryce != 9) {
@@ -725,7 +725,7 @@ public class PauseMenuScript : MonoBehaviour
 				textd = 0;
 				treas = 1;
 				treasnum = UnityEngine.Random.Range (0, 19);
-				getProduct ();
+				closeMenu ();
 			}
 		}
 		if (treas == 1) {
@@ -736,7 +736,7 @@ public class PauseMenuScript : MonoBehaviour
 				treas = 0;
 				jonda = 0;
 				joe = 0;
-				getProduct ();
+				closeMenu ();
 			}
 		}
 		GUI.backgroundColor = Color.magenta;
@@ -764,7 +764,7 @@ public class PauseMenuScript : MonoBehaviour
 			}
 			Entrancemess.seeit = 0;
 			Tables.tot = 7;
-			getProduct ();
+			closeMenu ();
 		}
 		if (bryce != 3 && bryce != 9 && bryce != 12) {
 			GUI.backgroundColor = Color.green;
@@ -785,7 +785,7 @@ public class PauseMenuScript : MonoBehaviour
 				Entrancemess.seeit = 0;
 				table = 4;
 				pooltable = 4;
-				getProduct ();
+				closeMenu ();
 			}
 		}
 		if (bryce != 3 && bryce != 9 && bryce != 12) {
@@ -808,7 +808,7 @@ public class PauseMenuScript : MonoBehaviour
 				Entrancemess.seeit = 0;
 				table = 4;
 				pooltable = 4;
-				getProduct ();
+				closeMenu ();
 			}
 		}
 		GUI.backgroundColor = Color.red;
@@ -820,7 +820,7 @@ public class PauseMenuScript : MonoBehaviour
 		}
 	}
 	
-	public virtual void  getProduct ()
+	public virtual void  closeMenu ()
 	{
 		if (textd == 1) {
 			flashword = 1;
