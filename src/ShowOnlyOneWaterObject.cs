@@ -7,7 +7,7 @@ public class ShowOnlyOneWaterObject : UnityEngine.MonoBehaviour
 {
     public UnityEngine.GameObject nearWaterObject;
     public UnityEngine.GameObject farWaterObject;
-    public System.Boolean near;
+    public bool near;
     
     public virtual void Awake()
     {

@@ -8,7 +8,7 @@
 public class SkateboardController : UnityEngine.MonoBehaviour
 {
     public UnityEngine.Vector3 position;
-    public System.Single drag;
+    public float drag;
     public UnityEngine.GameObject Skateboard;
     public UnityEngine.AudioClip ahooga;
     

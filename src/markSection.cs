@@ -10,8 +10,8 @@ public class markSection
     public UnityEngine.Vector4 tangent;
     public UnityEngine.Vector3 posl;
     public UnityEngine.Vector3 posr;
-    public System.Single intensity;
-    public System.Int32 lastIndex;
+    public float intensity;
+    public int lastIndex;
 
     public markSection()
     {

@@ -7,7 +7,7 @@
 public class Raptor : UnityEngine.MonoBehaviour
 {
     private UnityScript.Lang.Array animNames;
-    private System.Int32 idx;
+    private int idx;
     private UnityEngine.GameObject TheDwarf;
 
     public virtual void Start()

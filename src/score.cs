@@ -7,8 +7,8 @@ public class Score : UnityEngine.MonoBehaviour
 {
     public UnityEngine.GUISkin newSkin;
     public UnityEngine.Vector2 pixelOffset;
-    public static System.Int32 score;
-    public static System.Int32 scorevar;
+    public static int score;
+    public static int scorevar;
 
     public virtual void Start()
     {
@@ -27,7 +27,7 @@ public class Score : UnityEngine.MonoBehaviour
         }
         else {
             // Any nonzero joe blanks the label.
-            this.guiText.text = System.String.Empty;
+            this.guiText.text = string.Empty;
         }
     }
 }
